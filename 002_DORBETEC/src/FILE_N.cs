@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Resources;
-using TalvilioComm_V2;
 
 namespace DORBETEC
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using DORBETEC.Properties;
-using DORBETEC.TSAlarm;
 
 namespace DORBETEC
 {

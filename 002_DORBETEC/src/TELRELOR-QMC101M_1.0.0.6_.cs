@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ShinkoComm.Win;
-using ShinkoComm.Win.Configuration;
-using ShinkoChart_hmn.MultiLanguage;
 using DORBETEC.Properties;
 using TenKeyLibrary;
 

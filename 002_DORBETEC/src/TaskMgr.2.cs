@@ -4,8 +4,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
-using ShinkoComm;
-using Task;
 using System.Threading;
 using System.Runtime.InteropServices.ComTypes;
 using System.Net.WebSockets;

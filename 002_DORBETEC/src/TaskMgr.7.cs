@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Net.Sockets;
-using Shinko.ShinkoCommIF.V205;
-using Encoding = Shinko.ShinkoCommIF.V205.Encoding;
 
 using DORBETEC;
 using static DORBETEC.Common;

@@ -10,7 +10,6 @@ using System.Text;
 
 
 #region ---------- Namespace ----------
-using DORBETEC.Utility.Shinko;
 #endregion
 
 

@@ -168,26 +168,6 @@ namespace DORBETEC
 
         internal ComErrorList ComErrorLst;
 
-        internal struct OCKTYPE
-        {
-            public int ConnectNo;//接続コマンドNo
-            public struct StruDevice
-            {
-                public short[,] Sensor;
-                public float[,] DnRate;
-                public float[,] UpRate;
-                public float[,] DnShow;
-                public float[,] UpShow;
-                public float[,] InSpan;
-                public short[,] Digit;
-                public bool[,] IsDCInput;
-                public short[,] IDTen;
-                public short[,] PPbTen;
-                public bool[,] IsCorFInput;
-            }
-            public StruDevice UDS;
-        };
-
         /// <summary>
         /// 接続設定データ発生時点での辞書データ
         /// </summary>

@@ -1,5 +1,3 @@
-using ShinkoComm;
-using ShinkoTechChart106;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using ShinkoComm;
-using ShinkoTechChart106;
 
 namespace DORBETEC
 {

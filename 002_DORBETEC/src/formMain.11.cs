@@ -1,4 +1,3 @@
-using ShinkoComm;
 using System;
 using System.ComponentModel;
 using System.Drawing;

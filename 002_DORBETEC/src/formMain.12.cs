@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using System.Linq;
-using Shinko.CommUtility;
 using TenKeyLibrary;
 
 

@@ -8,12 +8,6 @@ namespace DORBETEC
 	public partial class formMain : Form
 	{
 		/// <summary>
-		/// Each channel column of this grid maps to a device and channel by its index; the first
-		/// column holds no channel, so indexes are shifted by one before use.
-		/// </summary>
-		public DataGridView dataGridView1;
-
-		/// <summary>
 		/// Performs the copy operations and holds the online state, channel flags and system
 		/// settings read below.
 		/// </summary>
@@ -35,12 +29,6 @@ namespace DORBETEC
 		private int ChanelPasteColumnIndex = 0; // 貼り付け先の列のインデックスを保持する変数
 
 
-		/// <summary>
-		/// One selector per device group of four channel columns, so valid channel column indexes
-		/// run from 0 to 23.
-		/// </summary>
-		private ComboBox[] CbbDev = new ComboBox[6]; // ComboBoxの配列を作成
-														  // 機器情報のComboBox要素を配列に格納する
 
 		// コピーの貼り付け
 

@@ -2,8 +2,6 @@ using System;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using Shinko.ComDLL;
-using ShinkoTech.ChartComponent;
 using DORBETEC.Properties;
 //---------------------------------------------------------
 using TenKeyLibrary;

@@ -1,5 +1,3 @@
-using Modbus;
-using TalvilioCommunication;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using LOG_FILE;
 
 
 namespace DORBETEC

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ShinkoTechChart;
 using TenKeyLibrary;
-using ShinkoCommV205;
 
 namespace DORBETEC
 {

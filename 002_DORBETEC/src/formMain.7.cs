@@ -6,8 +6,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using Shinko;
-using Shinko.Communication.Shinko.SystemProtocol;
 using System.Resources;
 using System.CodeDom;
 

@@ -9,7 +9,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using KeyboardHooking;
 
 using Microsoft.VisualBasic.FileIO;
 using Microsoft.Win32;

@@ -99,7 +99,6 @@ namespace DORBETEC
         internal System.Windows.Forms.CheckBox ckbStartOnline;
         internal System.Windows.Forms.Label USBmemolbl;
 
-        private TaskMgr _task;
         private bool _bInitFlag;
         private bool _bCloseFlag;
         private formOpening _openingDlg;
@@ -131,11 +130,6 @@ namespace DORBETEC
         public System.Windows.Forms.OpenFileDialog openDlg;
         public string DORBETECFolderPath;
         private System.Windows.Forms.ContextMenuStrip InstrumentCopyContextMenu;
-        private int instrumentCopyValue;
-        private System.Windows.Forms.ContextMenuStrip ChanelCopyContextMenu;
-        private int ChanelColumnIndex;
-        private int ChanelCopyColumnIndex;
-        private int ChanelPasteColumnIndex;
 	}
 
 }
