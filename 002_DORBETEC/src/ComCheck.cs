@@ -47,7 +47,7 @@ namespace DORBETEC
         {
             bool blrc = false;
 
-            // For these three error numbers the port is marked closed, and on Online1 the 2/4CH,
+            // For these three error numbers the port is marked closed, and while online the 2/4CH,
             // spec/standard and C5/MT reads are queued to run again. The message shows only if the
             // port was marked open, so it appears once per failure.
             if (Information.Err().Number == 8018 || Information.Err().Number == 8021 || Information.Err().Number == 5)
@@ -56,7 +56,7 @@ namespace DORBETEC
                 if (_task.ComPortOpen)
                 {
                     _task.ComPortOpen = false;
-                    if (_task.OnlineStat == Onlines._Online1)
+                    if (_task.OnlineStat == OnlineStatus._Online)
                     {
                         _task.ReReadQTC1_2or4CH_Flg = true;
                         _task.ReReadQTC1_SpecOrStandard_Flg = true;
@@ -121,9 +121,9 @@ namespace DORBETEC
                                 if (openrc == false)
                                 {
                                     _task.ComPortOpen = false;
-                                    // The message shows only when online as Online1. blrc is still
+                                    // The flags and the message are set only while online. blrc is still
                                     // true in either case.
-                                    if (_task.OnlineStat == Onlines._Online1)
+                                    if (_task.OnlineStat == OnlineStatus._Online)
                                     {
                                         _task.ReReadQTC1_2or4CH_Flg = true;
                                         _task.ReReadQTC1_SpecOrStandard_Flg = true;
@@ -160,7 +160,7 @@ namespace DORBETEC
                     catch
                     {
                         _task.ComPortOpen = false;
-                        if (_task.OnlineStat == Onlines._Online1)
+                        if (_task.OnlineStat == OnlineStatus._Online)
                         {
                             _task.ReReadQTC1_2or4CH_Flg = true;
                             _task.ReReadQTC1_SpecOrStandard_Flg = true;
@@ -900,10 +900,10 @@ namespace DORBETEC
                 }
             }
 
-            // Errors from _OutRange through _OutOfRangeTemp are write errors. A plain _OutRange
+            // Errors from _OutRange through _KeyStat are write errors. A plain _OutRange
             // counts only when ErrChk is set, so callers can write values that may be refused
             // without raising a flag.
-            if (blrc >= Ecst._OutRange && blrc <= Ecst._OutOfRangeTemp)
+            if (blrc >= Ecst._OutRange && blrc <= Ecst._KeyStat)
             {
                 if (blrc != Ecst._OutRange || ErrChk)
                 {
@@ -911,7 +911,7 @@ namespace DORBETEC
                     _task.WriteError = true;
                 }
             }
-            else if (blrc >= Ecst._QTC1Error)
+            else if (blrc >= Ecst._NonRespon)
             {
                 _task.ComunicationError[nEqNo] = true;
                 _task.WriteError = true;

@@ -1899,8 +1899,9 @@ namespace DORBETEC
         }
 
         /// <summary>
-        /// Offline, no PRS check is made. The unit type shown comes from QMC1MTTypeFlag, and
-        /// QMCTypeMTFlg_FWUpdate is set from it. Online, the type comes from the PRS check.
+        /// Online (monitoring), no PRS check is made and the controls stay disabled. The unit type shown
+        /// comes from QMC1MTTypeFlag, and QMCTypeMTFlg_FWUpdate is set from it. Offline, the type comes
+        /// from the PRS check.
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
@@ -1909,7 +1910,7 @@ namespace DORBETEC
             initialProc();
 
             Err Err_Mag;
-            if (_task.OnlineStat == TaskMgr.Online.Offline)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 grbNowVer.Enabled = false;
                 grbNewVer.Enabled = false;
@@ -2073,7 +2074,7 @@ namespace DORBETEC
                     _task.ComUpdate_ComPortOpen = false;
                 }
 
-                if (_task.OnlineStat != TaskMgr.Online.Offline)
+                if (_task.OnlineStat != OnlineStatus._Online)
                 {
                     if (_task.QMCCom != null)
                     {

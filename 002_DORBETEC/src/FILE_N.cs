@@ -120,6 +120,120 @@ namespace DORBETEC
         Abort
     }
 
+    // 設定項目の通信番号
+    public enum SetItemList
+    {
+        DecimalPointUpOutputLimit = 10,
+        AlarmType1 = 17,
+        AlarmType2 = 18,
+        AlarmType3 = 19,
+        AlarmType4 = 20,
+        AlarmValue1 = 25,
+        AlarmValue2 = 26,
+        AlarmValue3 = 27,
+        AlarmValue4 = 28,
+        AlarmValue5 = 29,
+        AlarmValue6 = 30,
+        AlarmValue7 = 31,
+        AlarmValue8 = 32,
+        DecimalPointUpperLimit = 44,
+        DecimalPointLowerLimit = 45,
+        DigitalInputConfig = 71,
+        OutputUpperLimit = 73,
+        SP_H_LimitValue = 82,
+        SP_L_LimitValue = 83,
+        ProportionalBand = 97,
+        ComOutputSelect = 222
+    }
+
+    // ツリーのノード番号 (NodeNameと同じ値)
+    public enum MonitorGrpNodeType
+    {
+        _Koushin2_MonitorGroup = 0,
+        _Sennteihi = 1,
+        _Control = 2,
+        _Alarm = 3,
+        _Input = 4,
+        _Output = 5,
+        _CoolingMode = 6,
+        _Kakuchou = 7,
+        _Option_Kmk = 8,
+        _Depend = 9,
+        _Koushin3_CN = 10,
+        _QMC1MTTypeChange = 11,
+        _KTSDNR_QMCPro = 12,
+        _CSVWrite = 13,
+        _SDCard = 14,
+        _Koushin3 = 15
+    }
+
+    // QTC1モニタ状態のビット (SETNowはMon2、他はMon1)
+    public enum QTC1MonitorFlg
+    {
+        SETNow = 0x20,
+        CommErrorNow = 0x20,
+        RError = 0x10
+    }
+
+    // イベントオプション (項目141)
+    public enum EventOPTION { A1no = 0, A1DT = 1, A1LBA = 2 }
+
+    // デジタル通信 (CommunnicationON=1, CommunnicationOFF = 0)
+    public enum DigitalCommunnication { DigitalCommunnication_NotUsed = 0 }
+
+    // 最大CH数
+    public enum MaxChNumber { MaxChNumber_4ch = 4 }
+
+    // ConnectChkの戻り値
+    public enum ConnectCheckResult
+    {
+        ConnectCheckResult_DataError = 0,
+        ConnectCheckResult_NoData = 1,
+        ConnectCheckResult_beforeChecking = 2
+    }
+
+    // WriteDTのリトライ回数
+    public enum InstrumentMessage { _dataClear = 3 }
+
+    // テンキーボタンのTag
+    public enum EButtonTag { Zero, One, Two, Three, Four, Five, Six, Seven, Eight, Nine, Up, Sign, BS, CE }
+
+    // モニタ状態フラグ
+    public enum EState { Non = 0 }
+
+    // 機器No
+    public enum Flag { YES = 1 }
+
+    // 通信プロトコル (Protocol 3 = MODBUS RTU)
+    public class ECom
+    {
+        public enum ECom_Protocol { Talvilio_protocol = 0, Modubus_protocol = 2, ModbusRTU_protocol = 3 }
+    }
+
+    // 自動検索用定数
+    public static class Const
+    {
+        public enum PROTOCOL_MODEL { OTHER = 0, MODBUS_ASCII = 2, MODBUS_RTU = 3 }
+
+        public static class QMCCodeReadData
+        {
+            public const int PRS_NO = 171;
+        }
+
+        public const int BLOCK_TYPE = 1;
+    }
+
+    // 画面レイアウト定数
+    public static class MyGlobal
+    {
+        public const int MAIN_COL_width_70 = 70;
+        public const int MAIN_COL_width_201 = 201;
+        public const int INDEX_1 = 1;
+        public const int INDEX_2 = 2;
+        public const int INDEX_3 = 3;
+        public const int INDEX_4 = 4;
+    }
+
     // チャンネル内の項目インデックス
     public static class CHANEL_INDEX
     {

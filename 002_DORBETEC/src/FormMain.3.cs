@@ -64,7 +64,7 @@ namespace DORBETEC
 									// device index, not by the port index.
 									int connectdevice = this._task.OCK.Connectdevice[port];
 
-									if (_task.OnlineStat == eOnline.Offline)
+									if (_task.OnlineStat == OnlineStatus._Online)
 									{
 										if (rows == 0)
 										{
@@ -197,10 +197,10 @@ namespace DORBETEC
 							//ms1_4
 							UInt16 ComNo = (UInt16)this._task.GetComNoFromDatagridviewcell(Nodenum, 0, 0);
 							
-							if (_task.OnlineStat == eOnline.Offline)
+							if (_task.OnlineStat == OnlineStatus._Online)
 							{
-								// Offline, a device with QTC1SpecFlg gets three output choices
-								// instead of two. Online always uses two.
+								// Online, a device with QTC1SpecFlg gets three output choices
+								// instead of two. Offline always uses two.
 								if (_task.QTC1SpecFlg[_task.OCK.Connectdevice[port]])
 								{
 									//DeferOFF/ON
@@ -231,9 +231,9 @@ namespace DORBETEC
 							CreateComboboxItem(port, this._task.OCK.Connectdevice[port], 2, "Select_Main_AutoManu_", 3, ComNo, true);
 						}
 
-						// Offline this page is editable. Otherwise the whole grid is set
+						// Online this page is editable. Otherwise the whole grid is set
 						// read-only, and other pages clear that flag when they are rebuilt.
-						if (_task.OnlineStat == eOnline.Offline)
+						if (_task.OnlineStat == OnlineStatus._Online)
 						{
 							if (this.dataGridView1.ReadOnly)
 							{
@@ -905,9 +905,9 @@ namespace DORBETEC
 
 									int connectdevice = this._task.OCK.Connectdevice[port];
 
-									// The monitor page shows unsigned values offline and blanks
+									// The monitor page shows unsigned values online and blanks
 									// every cell otherwise.
-									if (_task.OnlineStat == eOnline.Offline)
+									if (_task.OnlineStat == OnlineStatus._Online)
 									{
 										this.dataGridView1[4 * port + 1, rows].Value = this._task.MakeText_UnsignedNumber(connectdevice, 1, ComNo, 1);
 										this.dataGridView1[4 * port + 2, rows].Value = this._task.MakeText_UnsignedNumber(connectdevice, 2, ComNo, 2);
@@ -964,7 +964,7 @@ namespace DORBETEC
 										case 16:
 										case 17:
 
-											if (_task.OnlineStat == eOnline.Offline)
+											if (_task.OnlineStat == OnlineStatus._Online)
 											{
 												this.dataGridView1[4 * port + 1, rows].Value = this._task.MakeText(connectdevice, 1, ComNo, 1);
 											}
@@ -981,7 +981,7 @@ namespace DORBETEC
 										case 5:
 										case 7:
 
-											if (_task.OnlineStat == eOnline.Offline)
+											if (_task.OnlineStat == OnlineStatus._Online)
 											{
 												this.dataGridView1[4 * port + 1, rows].Value = this._task.MakeTextForHighLowByte(connectdevice, 1, ComNo, 1);
 												this.dataGridView1[4 * port + 2, rows].Value = this._task.MakeTextForHighLowByte(connectdevice, 2, ComNo, 2);
@@ -1000,7 +1000,7 @@ namespace DORBETEC
 										// Row 6 puts its value in ch1 only and blanks ch2–ch4.
 										case 6:
 
-											if (_task.OnlineStat == eOnline.Offline)
+											if (_task.OnlineStat == OnlineStatus._Online)
 											{
 												this.dataGridView1[4 * port + 1, rows].Value = this._task.MakeTextForCh1HighCH2LowByte(connectdevice, 1, ComNo, 1);
 												this.dataGridView1[4 * port + 2, rows].Value = "";
@@ -1017,7 +1017,7 @@ namespace DORBETEC
 											
 											break;
 										default:
-											if (_task.OnlineStat == eOnline.Offline)
+											if (_task.OnlineStat == OnlineStatus._Online)
 											{
 												this.dataGridView1[4 * port + 1, rows].Value = this._task.MakeText(connectdevice, 1, ComNo, 1);
 												this.dataGridView1[4 * port + 2, rows].Value = this._task.MakeText(connectdevice, 2, ComNo, 2);
@@ -1145,9 +1145,9 @@ namespace DORBETEC
 
 								UInt16 ComNo = (UInt16)this._task.GetComNoFromDatagridviewcell(Nodenum, rows, 0);
 
-								// Offline, row 4 shows a 16-bit number and row 0 shows the program
-								// number. Online, only rows 6 and 7 keep their text.
-								if (_task.OnlineStat == eOnline.Offline)
+								// Online, row 4 shows a 16-bit number and row 0 shows the program
+								// number. Offline, only rows 6 and 7 keep their text.
+								if (_task.OnlineStat == OnlineStatus._Online)
 								{
 									if (rows == 4)
 									{
@@ -1379,7 +1379,7 @@ namespace DORBETEC
 
 							UInt16 ComNo = (UInt16)this._task.GetComNoFromDatagridviewcell(Nodenum, rows, 0);
 
-							if (_task.OnlineStat == eOnline.Offline)
+							if (_task.OnlineStat == OnlineStatus._Online)
 							{
 								// Row 1 uses the unsigned text form. Every row on this page is
 								// locked.

@@ -105,4 +105,23 @@ namespace DORBETEC
         }
 
     }
+
+    /// <summary>
+    /// 状態管理 (uint版)
+    /// </summary>
+    public class UintStateMgr
+    {
+        /// <summary>
+        /// 状態取得及び設定
+        /// </summary>
+        public uint IntData { get; set; }
+
+        /// <summary>
+        /// 対象BitがONかどうか
+        /// </summary>
+        public bool BitONCheck(uint chkState)
+        {
+            return (IntData & chkState) != 0;
+        }
+    }
 }

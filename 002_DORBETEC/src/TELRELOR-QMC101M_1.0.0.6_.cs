@@ -199,10 +199,10 @@ namespace DORBETEC
 
                           data = API.Right("0000" + API.ConvShortToHex(nSend), 4);
 
-                          // Only a _QMCFile state that is offline sends the item to the unit
+                          // Only a _QMCFile state that is online sends the item to the unit
                           // through a one-item write thread. Every other case edits the values
                           // held on screen.
-                          if ((_task.RDFStat == ERDFs._QMCFile) && (_task.OnlineStat == ECOMSTAT._OFFLINE))
+                          if ((_task.RDFStat == ERDFs._QMCFile) && (_task.OnlineStat == OnlineStatus._Online))
                           {
 
                             // A write still running is unhooked before it is aborted, so its
@@ -727,10 +727,10 @@ namespace DORBETEC
       // Each device owns four columns starting at 4*IndexNo+1. For example, IndexNo 2 covers
       // columns 9 to 12.
       var dataGridView1 = this.dataGridView1;
-      if (_task.OnlineStat == ECOMSTAT._OFFLINE)
+      if (_task.OnlineStat == OnlineStatus._Online)
       {
-        // When offline and the unit is not connected, all four of its channels are greyed out.
-        // When connected, or when online, a four-channel unit enables all four channels and any
+        // When online and the unit is not connected, all four of its channels are greyed out.
+        // When connected, or when offline, a four-channel unit enables all four channels and any
         // other unit enables channels 1 and 2 only.
         if (_task.DataConnect[ndevice])
         {
@@ -836,7 +836,7 @@ namespace DORBETEC
       // Same connection rules as CheckCellEnableUnten, except that rows are enabled per item by
       // SubForCheckCellEnableCH24.
       var dataGridView1 = this.dataGridView1;
-      if (_task.OnlineStat == ECOMSTAT._OFFLINE)
+      if (_task.OnlineStat == OnlineStatus._Online)
       {
         if (_task.DataConnect[ndevice])
         {
@@ -1130,7 +1130,7 @@ namespace DORBETEC
             dataGridViewCell.ReadOnly = true;
           }
         }
-        else if (_task.USBFlg || _task.OnlineStat != ECOMSTAT._OFFLINE)
+        else if (_task.USBFlg || _task.OnlineStat != OnlineStatus._Online)
         {
           if (i >= num)
           {

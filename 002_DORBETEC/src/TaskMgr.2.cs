@@ -30,9 +30,9 @@ namespace DORBETEC
             try
             {
                 string RootFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string baseFolder = Path.Combine(RootFolder, "CONTOSO INSTRUMENTS");
-                string folderPath = Path.Combine(baseFolder, "TELRELOR-QMC101M_V106");
-                string baseVerFolder = Path.Combine(folderPath, "QMC1 Software");
+                string baseFolder = Path.Combine(RootFolder, Common.SHINKOLORBEVIO_FOLDER);
+                string folderPath = Path.Combine(baseFolder, Common.DORBETEC_Vxx_FOLDER);
+                string baseVerFolder = Path.Combine(folderPath, Common.VersionFolder);
 
                 // The base folder is created even when no update version is set, so later code can
                 // count on it existing.
@@ -85,9 +85,9 @@ namespace DORBETEC
             try
             {
                 string RootFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string baseFolder = Path.Combine(RootFolder, "CONTOSO INSTRUMENTS");
-                string folderPath = Path.Combine(baseFolder, "TELRELOR-QMC101M_V106");
-                string baseVerFolder_MT = Path.Combine(folderPath, "QMC1 Software_MT");
+                string baseFolder = Path.Combine(RootFolder, Common.SHINKOLORBEVIO_FOLDER);
+                string folderPath = Path.Combine(baseFolder, Common.DORBETEC_Vxx_FOLDER);
+                string baseVerFolder_MT = Path.Combine(folderPath, Common.VersionFolder_MT);
 
                 if (!Directory.Exists(baseVerFolder_MT))
                 {
@@ -212,7 +212,7 @@ namespace DORBETEC
             UploadComunicationError = false;    // Set_RealTimeMoniCheckの回数制限用
             ThreadReadStart(nEqNo, GetItemList(itemlist),
                                                  true, 0, false, false);
-            while (ThreadReadState == EThreadState.Reading)
+            while (ThreadReadState == EThreadState.Processing)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();
@@ -239,7 +239,7 @@ namespace DORBETEC
         {
             ThreadReadStart(nEqNo, GetItemList(itemlist),
                                                  true, 0, false, false);
-            while (ThreadReadState == EThreadState.Reading)
+            while (ThreadReadState == EThreadState.Processing)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();

@@ -797,7 +797,7 @@ namespace DORBETEC
 
                         //エラーチェック
                         //2byte分のデータなので、Dec変換して
-                        if (retResult == Ecst.Normal)
+                        if (retResult == Ecst._OK)
                         {
                             short wNo = (short)(API.ConvHexToInt(QMCCom.GetNData()));
                             txsdos = Common.GetDicKey(221, 0, 1);
@@ -821,7 +821,7 @@ namespace DORBETEC
                             retResult = ComErrMk(nEqNo, szData);
                             //エラーチェック
                             //2byte分のデータなので、Dec変換して
-                            if (retResult == Ecst.Normal)
+                            if (retResult == Ecst._OK)
                             {
                                 short wNo = (short)(API.ConvHexToInt(QMCCom.GetNData()));
                                 txsdos = Common.GetDicKey(221, 0, 1);
@@ -914,7 +914,7 @@ namespace DORBETEC
 
                         //エラーチェック
                         //2byte分のデータなので、Dec変換して
-                        if (retResult == Ecst.Normal)
+                        if (retResult == Ecst._OK)
                         {
                             short wNo = (short)(API.ConvHexToInt(QMCCom.GetNData()));
                             txsdos = Common.GetDicKey(221, 0, 1);
@@ -935,7 +935,7 @@ namespace DORBETEC
                             retResult = ComErrMk(nEqNo, szData);
                             //エラーチェック
                             //2byte分のデータなので、Dec変換して
-                            if (retResult == Ecst.Normal)
+                            if (retResult == Ecst._OK)
                             {
                                 short wNo = (short)(API.ConvHexToInt(QMCCom.GetNData()));
                                 txsdos = Common.GetDicKey(221, 0, 1);

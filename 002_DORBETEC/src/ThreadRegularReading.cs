@@ -175,7 +175,7 @@ namespace DORBETEC
 
                 // Any reply that is not COM_OK counts toward the error streak, whatever the cause.
                 Ecst res = _task.ComErrMk(_task.OCK.ConnectNo, receive);
-                if (res == Ecst.COM_OK)
+                if (res == Ecst._OK)
                 {
                     ComErrorCount = 0;
 
@@ -301,7 +301,7 @@ namespace DORBETEC
                         }
 
                         res = _task.ComErrMk(_task.OCK.ConnectNo, receive);
-                        if (res == Ecst.COM_OK)
+                        if (res == Ecst._OK)
                         {
                             for (ushort i = 0; i < 16; i++)
                             {
@@ -386,7 +386,7 @@ namespace DORBETEC
                         }
 
                         res = _task.ComErrMk(_task.OCK.ConnectNo, receive);
-                        if (res == Ecst.COM_OK)
+                        if (res == Ecst._OK)
                         {
 
                             for (ushort i = 0; i < 16; i++)
@@ -463,7 +463,7 @@ namespace DORBETEC
                         }
 
                         res = _task.ComErrMk(_task.OCK.ConnectNo, receive);
-                        if (res == Ecst.COM_OK)
+                        if (res == Ecst._OK)
                         {
                             key = Common.GetDicKey(171, 0, 1);
                             _task.DataRD[key] = (short)API.ConvHexToInt(_task.QMCCom.GetNData(null, 1));

@@ -277,7 +277,7 @@ namespace DORBETEC
 
                         if (_task.ReWriteFlg == false)
                         {
-                            if (eRet != Ecst._Normal)
+                            if (eRet != Ecst._OK)
                             {
                                 // The per-word retry restarts from the block's first device and
                                 // channel. It must walk the same sequence as the packing loop
@@ -332,7 +332,7 @@ namespace DORBETEC
                                         sComEvents = API.Right("0000" + API.ConvShortToHex(ComDat), 4);
                                         rtn = _task.Sendcomm.OneItemWrite(nEqNo, nCommAdd, nDeviceNo_S, nCHIndex_S, 1, sComEvents, false, false, true);
 
-                                        if ((rtn != Ecst._Normal))
+                                        if ((rtn != Ecst._OK))
                                         {
                                             _task.ComErrorLst.DeviceIndex[_task.ComErrorNo] = nDeviceNo_S;
                                             _task.ComErrorLst.KmkIndex[_task.ComErrorNo] = nCommAdd;
@@ -418,7 +418,7 @@ namespace DORBETEC
                             }
                             if (_task.Download_WriteError == false)
                             {
-                                if (eRet != Ecst._Normal)
+                                if (eRet != Ecst._OK)
                                 {
                                     // The rule matches the retry condition above. An out-of-range
                                     // result counts as a write error only when the item has ErrChk

@@ -114,7 +114,7 @@ namespace DORBETEC
                     
                     if (_task.Download_WriteError == false)
                     {
-                        if (setRet != Ecst.OK)
+                        if (setRet != Ecst._OK)
                         {
                             _task.Download_WriteError = true;
                         }

@@ -366,7 +366,7 @@ namespace DORBETEC
                                     ScreenUpdate();
 
                                     // 通信条件
-                                    _task.Protocol_Update(bUpMsgFlag: false);
+                                    _task.Protocol_Update(false);
 
                                     // LoadComSet applies the candidate settings before the port is
                                     // reopened, so the reopen uses this speed, parity and stop
@@ -408,7 +408,7 @@ namespace DORBETEC
                                         // タイプチェックコード読込
                                         ushort wCode = (ushort)Const.QMCCodeReadData.PRS_NO;
                                         try {
-                                            szresu = _task.QMCCom.RWcomm((short)_task.GetEqAddr(_task.OCK.ConnectNo), _task.OCK.Protocol.SubCode,
+                                            szresu = _task.QMCCom.RWcomm(_task.GetEqAddr(_task.OCK.ConnectNo).ToUpper(), _task.OCK.Protocol.SubCode,
                                                 _task.OCK.Protocol.ReadCode, "0000", "", (short)Const.BLOCK_TYPE, _task.OCK.Protocol.Datanum, _task.OCK.Protocol.Bytenum);
 
                                         }
@@ -416,11 +416,11 @@ namespace DORBETEC
                                             continue;   // 次の条件へ
                                         }
 
-                                        // Only a reply that ComErrMk accepts as COM_SUCCESS is
+                                        // Only a reply that ComErrMk accepts as _OK is
                                         // inspected. Any other result falls through to the next
                                         // combination.
-                                        Const.ERR_RESULT Ret = _task.ComErrMk(_task.OCK.ConnectNo, szresu);
-                                        if (Ret == Const.ERR_RESULT.COM_SUCCESS) {
+                                        Ecst Ret = _task.ComErrMk(_task.OCK.ConnectNo, szresu);
+                                        if (Ret == Ecst._OK) {
                                             string szKey = Common.GetDicKey(
                                                 wCode,
                                                 0,

@@ -71,7 +71,7 @@ namespace DORBETEC
             // When not monitoring, the port is closed so that QMC1VersionChk can use the line. A
             // return of 2 marks the QMC1 type. The port is closed again afterwards before the
             // update dialog opens.
-            if (_task.OnlineStat != EOnlineStatus.Monitor)
+            if (_task.OnlineStat != OnlineStatus._Online)
             {
                 if (_task.QMCCom != null)
                 {
@@ -117,7 +117,7 @@ namespace DORBETEC
         {
             bool qmc1_Flg = false;
             // The QMC1 flag is set only when monitoring from a QMC file.
-            if ((_task.RDFStat == ERDFs._QMCFile) && (_task.OnlineStat == EOnlineStatus.Monitor))
+            if ((_task.RDFStat == ERDFs._QMCFile) && (_task.OnlineStat == OnlineStatus._Online))
             {
                 qmc1_Flg = true;
             }
@@ -333,7 +333,7 @@ namespace DORBETEC
 
                             // On group 1, the first row while monitoring shows the _Spec text when
                             // the device's QTC1SpecFlg is set.
-                            if (_task.SelectedNodeNo == 1 && _task.OnlineStat == EOnlineStatus.Monitor && Tate == 0)
+                            if (_task.SelectedNodeNo == 1 && _task.OnlineStat == OnlineStatus._Online && Tate == 0)
                             {//QMC1 3kmk.
 
                                 ushort array_index = (ushort)_task.GetComNoFromDatagridviewcell(_task.SelectedNodeNo, Tate, Yoko);
@@ -384,7 +384,7 @@ namespace DORBETEC
                     int Yoko = e.ColumnIndex;
 
                     System.Resources.ResourceManager rm = global::DORBETEC.Properties.Resources.ResourceManager;
-                    if (_task.SelectedNodeNo == 1 && _task.OnlineStat == EOnlineStatus.Monitor && Tate == 0)
+                    if (_task.SelectedNodeNo == 1 && _task.OnlineStat == OnlineStatus._Online && Tate == 0)
                     {//QMC1 3kmk.
 
                         ushort array_index = (ushort)_task.GetComNoFromDatagridviewcell(_task.SelectedNodeNo, Tate, Yoko);
@@ -417,7 +417,7 @@ namespace DORBETEC
                         // whole view.
                         string key = Common.GetDicKey(100, 0, 1);
 
-                        if ((_task.OnlineStat != EOnlineStatus.Monitor) || ((_task.DataEmpty[key] == false) && (_task.ComPortOpen == true)))
+                        if ((_task.OnlineStat != OnlineStatus._Online) || ((_task.DataEmpty[key] == false) && (_task.ComPortOpen == true)))
                         {
                             SendKeys.Send("{F4}");
                         }
@@ -563,7 +563,7 @@ namespace DORBETEC
                     graph1.SetScalHigh(devindex, ((chind) * 6) + 2, (int)_task.OCK.UDS.UpShow[devindex, chind]);    // 正端
 
                     //GraphのOnlineとOfflineの状態
-                    if (_task.OnlineStat == EOnlineStatus.Monitor && _task.QTC1CH4Flg[devindex] == false && chind >= 2)
+                    if (_task.OnlineStat == OnlineStatus._Online && _task.QTC1CH4Flg[devindex] == false && chind >= 2)
                     {
                         if (graph1.MyGraphSystemInfor.MySystemParamater.DeviceInforList[devindex].ChanelInforList[(int)(chind * 6) + 0].GetOnline() == true)
                         {

@@ -16,10 +16,10 @@ namespace DORBETEC
             // Each CheckCellEnable* method sets, for one block of four channel columns, which
             // cells can be edited. The block starts at grid column 4*IndexNo+1, so IndexNo 0
             // covers columns 1..4 and IndexNo 2 covers columns 9..12. Column 0 is never touched.
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
-                // Offline with no data loaded for this device, so the whole block is greyed out
-                // (the else branch). Offline with data loaded is handled the same way as online.
+                // Online with no data loaded for this device, so the whole block is greyed out
+                // (the else branch). Online with data loaded is handled the same way as offline.
                 if (_task.DataConnect[ndevice])
                 {
                     // The 4-channel flag picks the channel count for the sub-routine. The
@@ -169,7 +169,7 @@ namespace DORBETEC
         /// <param name="IndexNo">区画Index番号</param>
         private void CheckCellEnableOutput(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -311,7 +311,7 @@ namespace DORBETEC
         /// <param name="IndexNo">区画Index番号</param>
         private void CheckCellEnableKakuchou(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -419,7 +419,7 @@ namespace DORBETEC
         /// <param name="IndexNo">区画Index番号</param>
         private void CheckCellEnableInputSample(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -560,7 +560,7 @@ namespace DORBETEC
         /// <param name="IndexNo">区画Index番号</param>
         private void CheckCellEnableAlarm(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -688,7 +688,7 @@ namespace DORBETEC
         /// <param name="IndexNo">区画Index番号</param>
         private void CheckCellEnableCoolingMode(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -862,7 +862,7 @@ namespace DORBETEC
         /// </summary>
         private void CheckCellEnableErrorHistory(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -903,7 +903,7 @@ namespace DORBETEC
                 }
                 else
                 {
-                    // Offline without data, every column in the block is greyed.
+                    // Online without data, every column in the block is greyed.
                     for (Int16 i = 0; i < _task.GroupNodekmkNo[_task.SelectedNodeNo]; i++)
                     {
                         for (Int16 j = 0; j < 4; j++)
@@ -956,7 +956,7 @@ namespace DORBETEC
         /// </summary>
         private void CheckCellEnableOptionKmk(Int16 IndexNo, int ndevice)
         {
-            if (_task.OnlineStat == TaskMgr.ONLINE_STAT.OFFLINE)
+            if (_task.OnlineStat == OnlineStatus._Online)
             {
                 if (_task.DataConnect[ndevice])
                 {
@@ -972,7 +972,7 @@ namespace DORBETEC
                 }
                 else
                 {
-                    // Offline without data, the whole block is locked and greyed, the same as in
+                    // Online without data, the whole block is locked and greyed, the same as in
                     // the other groups.
                     for (Int16 i = 0; i < _task.GroupNodekmkNo[_task.SelectedNodeNo]; i++)
                     {

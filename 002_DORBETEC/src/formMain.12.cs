@@ -41,7 +41,7 @@ namespace DORBETEC
 
             // With this heater type the heater break alarm MV does not apply, so all four channels
             // are locked and greyed.
-            if (_task.HeaterTypeFlag[ndevice] == (int)HEATERTYPE.CT1_SETMV0path)
+            if (_task.HeaterTypeFlag[ndevice] == (int)HEATERTYPE._None)
 
             {
                 for (int i = 0; i < 4; i++)
@@ -280,10 +280,10 @@ namespace DORBETEC
 
             DataGridViewCell v_cell;
 
-            // This branch runs when the status equals OfflineStatus. Inside it, DataConnect picks
+            // This branch runs while online. Inside it, DataConnect picks
             // between the connected layout and the all-greyed layout. The branch below applies the
             // same channel layout without checking DataConnect.
-            if (_task.OnlineStat == OnlineStatus.OfflineStatus)
+            if (_task.OnlineStat == OnlineStatus._Online)
 
             {
                 #region //Online Allocation Check
@@ -477,7 +477,7 @@ namespace DORBETEC
             const short MonitorGroupGrid_Rowindex_Lowcountermeasures = 9;
             var grid = dataGridView1;
 
-            if (_task.OnlineStat == OnlineStatus.OfflineStatus)
+            if (_task.OnlineStat == OnlineStatus._Online)
 
             {
                 #region //#1255 Online check
@@ -771,7 +771,7 @@ namespace DORBETEC
 
         #region  #1131 USB通信中に一定時間下記場合にOfflineへの移行処理の追加
         /// <summary>
-        /// Counts ticks while a USB link is in the OfflineStatus state. When the count reaches 60,
+        /// Counts ticks while a USB link is online. When the count reaches 60,
         /// the next tick drops the link, resets the counter and shows a message. Counting from 0,
         /// that is the 61st tick.
         /// </summary>
@@ -779,7 +779,7 @@ namespace DORBETEC
         {
             try
             {
-                if (_task.USBFlg == true && _task.OnlineStat == OnlineStatus.OfflineStatus)//OnlineUSB Communication Status
+                if (_task.USBFlg == true && _task.OnlineStat == OnlineStatus._Online)//OnlineUSB Communication Status
                 {
                     if (_task.USBOnlineTimeCount >= 60)
                     {
@@ -851,7 +851,7 @@ namespace DORBETEC
                             {
                                 _task.DataScreenSetting[key] = _task.DataRead[key];
                             }
-                            if (_task.RDFStat == ERDFs._defaultValue)
+                            if (_task.RDFStat == ERDFs._NoneFile)
                             {
                                 _task.DataScreenSetting[key] = _task.DataDefaut[key];
                             }
@@ -886,9 +886,9 @@ namespace DORBETEC
         #region Datgridview delete
         private void dataClearRToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Clearing runs only in the OfflineStatus state with data loaded from the device.
+            // Clearing runs only while online with data loaded from the device.
             // Other states do nothing.
-            if ((_task.OnlineStat == OnlineStatus.OfflineStatus) && (_task.RDFStat == ERDFs._QMCFile)) //データ消去
+            if ((_task.OnlineStat == OnlineStatus._Online) && (_task.RDFStat == ERDFs._QMCFile)) //データ消去
             {
                 string ThisMsg = Properties.Resources.msg000;
                 if (_task.USBFlg == true)
@@ -987,7 +987,7 @@ namespace DORBETEC
                 Recvcomm = _task.Sendcomm.WriteDT(EquipmentAddress, DataNo, dmy, (short)InstrumentMessage._dataClear);
                 Ecst returnComm = _task.ComErrMk(usingDevMkNo, Recvcomm);
 
-                if (returnComm == Ecst._SUCCESSFUL_PORT_OPERATION)
+                if (returnComm == Ecst._OK)
                 {
                     _task.QMCCom.TimeOut = timout;
                 }

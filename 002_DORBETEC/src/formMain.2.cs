@@ -146,7 +146,7 @@ namespace DORBETEC
             ResourceManager resources = Resources.ResourceManager;
 
             //オンラインの場合
-            if ((_task.SelectedNodeNo == 1) && (_task.OnlineStat == GlobalData.OnlineStatState.OnlineConnect) && (_task.QTC1SpecFlg[_task.OCK.Connectdevice[0]]))
+            if ((_task.SelectedNodeNo == 1) && (_task.OnlineStat == OnlineStatus._Online) && (_task.QTC1SpecFlg[_task.OCK.Connectdevice[0]]))
             {
                 richTextBox1.Text = resources.GetString(String.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + 0.ToString("00") + "_Spec"));
             }
@@ -188,7 +188,7 @@ namespace DORBETEC
                     // grid and cell states have been updated.
                     DataRDTypeUpdate();
                     Datagridview1_koushin(i);
-                    if (_task.OnlineStat == GlobalData.OnlineStatState.OnlineConnect)
+                    if (_task.OnlineStat == OnlineStatus._Online)
                     {
                         // Dictionary key 100/0/1 is used as a marker; if it holds no data, or the
                         // port is closed, the last read is treated as failed and cell states are
@@ -209,7 +209,7 @@ namespace DORBETEC
             ResourceManager resources = Resources.ResourceManager;
 
             //オンラインの場合
-            if ((_task.SelectedNodeNo == 1) && (_task.OnlineStat == GlobalData.OnlineStatState.OnlineConnect) && (_task.QTC1SpecFlg[_task.OCK.Connectdevice[0]]))
+            if ((_task.SelectedNodeNo == 1) && (_task.OnlineStat == OnlineStatus._Online) && (_task.QTC1SpecFlg[_task.OCK.Connectdevice[0]]))
             {
                 // Same key scheme as on load, but with the matched index rather than
                 // SelectedNodeNo, so an unmatched click falls back to group 0's text.

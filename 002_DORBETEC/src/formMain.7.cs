@@ -45,7 +45,7 @@ namespace DORBETEC
                 }
 
                 //オンライン状態
-                if (_task.OnlineStat == OnlineStatus._Onlinestatus)
+                if (_task.OnlineStat == OnlineStatus._Online)
                 {
                     //自動ｻｰﾁﾒﾆｭｰ使用不可
                     communicationConditionAutoSearchSToolStripMenuItem.Enabled = false;
@@ -78,7 +78,7 @@ namespace DORBETEC
                 else
                 {
                     //ｵﾝﾗｲﾝ状態
-                    if (_task.OnlineStat == OnlineStatus._Onlinestatus)
+                    if (_task.OnlineStat == OnlineStatus._Online)
                     {
                         //ﾌｧｲﾙ読込不可
                         fileLoadLToolStripMenuItem.Enabled = false;
@@ -291,7 +291,7 @@ namespace DORBETEC
 
                     }
                 }
-                else if (_task.OnlineStat == OnlineStatus._Onlinestatus)
+                else if (_task.OnlineStat == OnlineStatus._Online)
                 {
 
                 #region ◆オンライン
@@ -505,7 +505,7 @@ namespace DORBETEC
                     // data has been received.
                     string strKeyrtcon = Common.GetDicKey(100, 0, nrtcon);
 
-                    if (_task.SelectedNodeNo == 1 && _task.OnlineStat == OnlineStatus._Onlinestatus && RowClick == 0 && _task.QTC1SpecFlg[nDev])
+                    if (_task.SelectedNodeNo == 1 && _task.OnlineStat == OnlineStatus._Online && RowClick == 0 && _task.QTC1SpecFlg[nDev])
                     {
                         richTextBox1.Text
                             = _rsman.GetString(string.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + RowClick.ToString("00") + "_Spec"));
@@ -541,7 +541,7 @@ namespace DORBETEC
                             dataGridView1.EndEdit(DataGridViewDataErrorContexts.Commit);
 
 
-                            if (_task.OnlineStat == OnlineStatus._Onlinestatus)
+                            if (_task.OnlineStat == OnlineStatus._Online)
                             {
                                 // While online, nothing is edited until real-time data has arrived
                                 // and the port is open.
@@ -553,7 +553,7 @@ namespace DORBETEC
                             }
                             // Nodes 12 to 15 may be edited while online without a live connection
                             // to the device.
-                            if (_task.SelectedNodeNo != 12 && _task.SelectedNodeNo != 13 && _task.SelectedNodeNo != 14 && _task.SelectedNodeNo != 15 && _task.OnlineStat == OnlineStatus._Onlinestatus && !_task.DataConnect[nDev])
+                            if (_task.SelectedNodeNo != 12 && _task.SelectedNodeNo != 13 && _task.SelectedNodeNo != 14 && _task.SelectedNodeNo != 15 && _task.OnlineStat == OnlineStatus._Online && !_task.DataConnect[nDev])
                             {
                                 return;
                             }
@@ -574,7 +574,7 @@ namespace DORBETEC
                                         break;
                                     }
                                     //ステータスフラグ
-                                    if ((RowClick == kmk_offline || RowClick == kmk_online) && _task.OnlineStat == OnlineStatus._Onlinestatus)
+                                    if ((RowClick == kmk_offline || RowClick == kmk_online) && _task.OnlineStat == OnlineStatus._Online)
                                     {
                                         //1ch.direct.3ch.ﾀﾞﾐｰ.4ch.ﾀﾞﾐｰ
                                         if (_task.QTC1CH4Flg[nDev] == false)
@@ -751,7 +751,7 @@ namespace DORBETEC
 
                                     // Only rows 3 and 4 are editable, and only while online, since
                                     // they write to the device directly.
-                                    if (!(RowClick == hahmdtnfrm || RowClick == hdlmttnfrm) || _task.OnlineStat != OnlineStatus._Onlinestatus)
+                                    if (!(RowClick == hahmdtnfrm || RowClick == hdlmttnfrm) || _task.OnlineStat != OnlineStatus._Online)
                                     {
                                         return;
                                     }
@@ -842,7 +842,7 @@ namespace DORBETEC
                                     if ((RowClick == nInitRow)
                                         || (RowClick == RtcRow))
                                     {
-                                        if (_task.OnlineStat == OnlineStatus._Onlinestatus && _task.USBFlg)
+                                        if (_task.OnlineStat == OnlineStatus._Online && _task.USBFlg)
                                         {
                                             _task.SettingProc(ComNo, RowClick, ColumnClick, this);
                                         }
@@ -855,7 +855,7 @@ namespace DORBETEC
                                     // write a 32-bit value to items 193 and 198, other rows use
                                     // SettingProc. The online USB branch and the MT fallback below
                                     // run the same calls.
-                                    if (RowClick >= nCXInitRow && _task.QMC1MTTypeFlag && _task.OnlineStat == OnlineStatus._Onlinestatus && _task.USBFlg)
+                                    if (RowClick >= nCXInitRow && _task.QMC1MTTypeFlag && _task.OnlineStat == OnlineStatus._Online && _task.USBFlg)
                                     {
                                         if (RowClick == nCXRtcRow)
                                         {
@@ -892,7 +892,7 @@ namespace DORBETEC
                                     break;
                                 case 15:
                                     //ステータスフラグ(QMC1)
-                                    if (_task.OnlineStat != OnlineStatus._Onlinestatus)
+                                    if (_task.OnlineStat != OnlineStatus._Online)
                                     {
                                         break;
                                     }
@@ -921,7 +921,7 @@ namespace DORBETEC
 
                             // A combo box cell clicked while offline on node 1 only shows a
                             // message.
-                            if (_task.OnlineStat != OnlineStatus._Onlinestatus
+                            if (_task.OnlineStat != OnlineStatus._Online
                                 && _task.SelectedNodeNo == 1)
                             {
                                 MessageBox.Show(Properties.Resources.msgunten, Properties.Resources.msg000, MessageBoxButtons.OK);

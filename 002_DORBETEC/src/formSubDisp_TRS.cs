@@ -246,7 +246,7 @@ using System.Windows.Forms;
                 if (this._task.DataConnect[ndevice] == true) { //接続されている機器を対象に転送するようにした。
                     // Only version-zero devices get clamping and decimal-position conversion.
                     // Other versions are passed through unchanged.
-                    if ((int)this._task.QTC42Ver[ndevice] == (int)Common.VerNo.VERSION_ZERO) { //For Integer
+                    if ((int)this._task.QTC42Ver[ndevice] == (int)QTC1DeviceVer._QTC42_BeforeV200) { //For Integer
                         //測定レンジ上限値,From:99intから999intへ 上限を超えている時は上限値で切る
                         if (_task.CheckIfDataOverRange(ndevice) == true)
                         {
@@ -276,7 +276,7 @@ using System.Windows.Forms;
                     // The first loop only decides whether to ask. One question covers every
                     // device, so the user sees at most one dialog.
                     if (this._task.DataConnect[i] == true) {
-                        if ((int)this._task.QTC42Ver[i] == (int)Common.VerNo.VERSION_ZERO) {
+                        if ((int)this._task.QTC42Ver[i] == (int)QTC1DeviceVer._QTC42_BeforeV200) {
                             if (_task.CheckIfDataOverRange(i) == true) {
                                 string msg = Properties.Resources.msg182;
                                 string caption = Properties.Resources.msg000;
@@ -297,7 +297,7 @@ using System.Windows.Forms;
                 // modified if the user answers No partway through.
                 for (var i = 0; i < 16; i++) {
                     if (this._task.DataConnect[i] == true) {
-                        if ((int)this._task.QTC42Ver[i] == (int)Common.VerNo.VERSION_ZERO) { //For Integer
+                        if ((int)this._task.QTC42Ver[i] == (int)QTC1DeviceVer._QTC42_BeforeV200) { //For Integer
                                                                                         //測定レンジ上限値,From:99intから999intへ 上限を超えている時は上限値で切る
                             if (_task.CheckIfDataOverRange(i) == true) {
                                 this._task.LimitDataToWrite(i);
@@ -449,7 +449,7 @@ using System.Windows.Forms;
 
                         // Defaults are copied only while the device has not yet been read. After a
                         // successful default-state all-device read, DataRD keeps what was read.
-                        if (this._task.RDFStat == ERDFs._DefaultStatus) {
+                        if (this._task.RDFStat == ERDFs._NoneFile) {
                             if (this._task.DefaultStatus_ReadedQMC == false) { 
                                 //記録計未読み取り時のデフォルト状態
                                 this._task.DataRD[dicKey] = this._task.DataDefaut[dicKey];
@@ -637,7 +637,7 @@ using System.Windows.Forms;
 
                     // Here defaults are copied unconditionally, and screen values come from the
                     // global state, not from the per-device state used in download.
-                    if (this._task.RDFStat == ERDFs._DefaultStatus) {
+                    if (this._task.RDFStat == ERDFs._NoneFile) {
                         // デフォルト状態で、グラフの要素を更新する。
                         this._task.DataRD[dicKey] = this._task.DataDefaut[dicKey];
                     }
@@ -889,7 +889,7 @@ using System.Windows.Forms;
                     // Only a successful all-device read records whether it happened in the default
                     // state. Download uses DefaultStatus_ReadedQMC to stop defaults from
                     // overwriting that read data.
-                    if (this._task.RDFStat == ERDFs._DefaultStatus)
+                    if (this._task.RDFStat == ERDFs._NoneFile)
                     {
                         this._task.DefaultStatus_ReadedQMC = true;
                     }
