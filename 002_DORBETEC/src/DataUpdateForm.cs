@@ -502,7 +502,7 @@ namespace DORBETEC
                             num = 0x0000;           //パラメータブロックNo（偶数）
                             edNo = 4;           //通信プロトコルから見た見かけのブロックNo（偶数・奇数）
                             ushort rtNitemNum = 1;      //NoOfItem（1で固定）
-                            string rtNDatas = API.Right("0000000000000000", 16);  //NoOfDatas 16個の「0000」（4:バリアブルでは）
+                            string rtNDatas = new string('0', 16 * 4);  //NoOfDatas 16個の「0000」（4:バリアブルでは）
                             string rtNDatas_tmp = "";
                             Ecst Err_Mag2;
 
@@ -512,8 +512,8 @@ namespace DORBETEC
                             // runs through all blocks.
                             for (ushort j = 0; j < 16; j++)
                             {
-                                // The data string grows by 16 characters on every pass.
-                                rtNDatas_tmp += rtNDatas;
+                                // Every pass sends the same 16 zero words.
+                                rtNDatas_tmp = rtNDatas;
                                 NCD = 16;
                                 num = j;
                                 Err_Mag2 = _task.Sendcomm.OneItemWrite(PortNo, edNo, num, rtNitemNum, NCD, rtNDatas_tmp, false, false, true);
@@ -884,6 +884,7 @@ namespace DORBETEC
                 {
                     ErrorWriteStepNo = WriteErrorStep._WriteEndCheckSumStepError;
                     OutputMsgBox(Err_Mag);
+                    return;
                 }
 
                 // Success of the checksum step is decided by the reply status set in

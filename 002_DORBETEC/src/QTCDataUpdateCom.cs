@@ -167,7 +167,7 @@ namespace DORBETEC
 			mcomm.ReadBufferSize = _inputBufSize;           //InBufferSize
 			mcomm.WriteBufferSize = _outputBufSize;         //OutBufferSize
 
-			mcomm.ReceivedBytesThreshold = 1;      //受信イベントが発生するまでに入っている必要があるByte数
+			try { mcomm.ReceivedBytesThreshold = 1; } catch (NotImplementedException) { }      //受信イベントが発生するまでに入っている必要があるByte数 (Mono: not implemented; its default is already 1)
 
 		}
 
@@ -192,7 +192,7 @@ namespace DORBETEC
 				mcomm.ReadBufferSize = _inputBufSize;           //InBufferSize
 				mcomm.WriteBufferSize = _outputBufSize;         //OutBufferSize
 
-				mcomm.ReceivedBytesThreshold = 1;      //受信イベントが発生するまでに入っている必要があるByte数
+				try { mcomm.ReceivedBytesThreshold = 1; } catch (NotImplementedException) { }      //受信イベントが発生するまでに入っている必要があるByte数 (Mono: not implemented; its default is already 1)
 
 				mcomm.Open();
 				return true;

@@ -1114,8 +1114,8 @@ namespace DORBETEC
       {
         var dataGridViewCell = dataGridView1[1, (int)i];  //通信プロトコルのKeyを取得
 
-        // QMC1-MT locks rows 0 to 4 without greying them. When connected by USB or online, the
-        // same split applies with default colours. Otherwise, when offline and not on USB, all
+        // QMC1-MT locks rows 0 to 4 without greying them. When connected by USB or offline, the
+        // same split applies with default colours. Otherwise, when online and not on USB, all
         // eight rows are greyed out.
         if (_task.QMC1MTTypeFlag)
         {

@@ -173,7 +173,7 @@ namespace DORBETEC
                     _task.Sendcomm.CommErrorShow(); return;
                 }
 
-                // Any reply that is not COM_OK counts toward the error streak, whatever the cause.
+                // Any reply that is not _OK counts toward the error streak, whatever the cause.
                 Ecst res = _task.ComErrMk(_task.OCK.ConnectNo, receive);
                 if (res == Ecst._OK)
                 {

@@ -538,9 +538,7 @@ namespace DORBETEC
                             nCHIndex = targetComDatas[j].hundredsDigit;
                             nErrIndex = targetComDatas[j].nCom;
                             nWordDataNum = targetComDatas[j].DataNo;
-                            // This loop uses <= and so visits DataNo+1 words per item, one more
-                            // than the read-file branch below.
-                            for (UInt16 k = 0; k <= nWordDataNum; k++)
+                            for (UInt16 k = 0; k < nWordDataNum; k++)
                             {
                                 sDicKey = Common.GetDicKey(nErrIndex, nDeviceNo, nCHIndex);
                                 _task.DataRD[sDicKey] = _task.DataTemporary[sDicKey];

@@ -197,6 +197,7 @@ namespace DORBETEC
             this.MinimumSize = new System.Drawing.Size(449, 236);
             this.Name = "formComAutoSearch";
             this.Text = "formComAutoSearch";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.formComAutoSearch_FormClosing);
             this.ResumeLayout(false);
         }
         #endregion

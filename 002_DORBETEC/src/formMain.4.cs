@@ -13,9 +13,9 @@ namespace DORBETEC
     {
         #region コンボボックス作成
 
-        private void CreateComboboxInput(short nConnectNo,
+        private void CreateComboboxInput(int nConnectNo,
             int nConnectDevice,
-            short CHNo,
+            int CHNo,
             int InputTypeMAV_No)
         {
             ushort _nCom = 42;
@@ -198,14 +198,14 @@ namespace DORBETEC
         /// channel column when ChFlag is false. Any exception leaves the row partly built without a
         /// message.
         /// </summary>
-        private void CreateComboboxItem(short nConnectNo,
+        private void CreateComboboxItem(int nConnectNo,
                                         int nConnectDevice,
                                         short ItemsNo,
                                         string ResourceText,
                                         ushort RowIndex,
                                         ushort _nCom,
                                         Boolean ChFlag,
-                                        Boolean CH24NoFlg)
+                                        Boolean CH24NoFlg = false)
         {
             try
             {
@@ -537,7 +537,7 @@ namespace DORBETEC
                                     short RowIndex,
                                     ushort _nCom,
                                     Boolean ChFlag,
-                                    Boolean CH24NoFlg)
+                                    Boolean CH24NoFlg = false)
         {
             var resources = Properties.Resources.ResourceManager;
             var dgv = dataGridView1;

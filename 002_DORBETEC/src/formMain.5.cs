@@ -168,7 +168,7 @@ namespace DORBETEC
                     {
                         for (short j = 0; j < _task.OCK.VisibleCnt; j++)
                         {
-                            string devname = _task.OCK.Connectdevice[j];
+                            int devname = _task.OCK.Connectdevice[j];
                             // Rows 6 and 7 are left untouched for node type 0. Every other row
                             // from 0 to 8 is blanked.
                             if (i != 6 && i != 7)

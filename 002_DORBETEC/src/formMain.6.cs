@@ -166,7 +166,7 @@ namespace DORBETEC
                     for (short i = 0; i < _task.OCK.VisibleCnt; i++){
                         int j = _task.OCK.Connectdevice[i];
                         // QTC type Initial
-                        const short QTC42TypeIntialValue = QTC1DeviceVer._QTC42_FromV200; 									
+                        const QTC1DeviceVer QTC42TypeIntialValue = QTC1DeviceVer._QTC42_FromV200; 									
                         if (_task.QTC42Ver[j] != QTC42TypeIntialValue){
                             _task.QTC42Ver[j] = QTC42TypeIntialValue;
                             
@@ -332,7 +332,7 @@ namespace DORBETEC
 					// 接続機種分繰り返し
 					for (short i = 0; i < _task.OCK.VisibleCnt; i++){
                         int j = _task.OCK.Connectdevice[i];
-						const short QTC42TypeIntialValue = QTC1DeviceVer._QTC42_FromV200;						
+						const QTC1DeviceVer QTC42TypeIntialValue = QTC1DeviceVer._QTC42_FromV200;						
 						if (_task.QTC42Ver[j] != QTC42TypeIntialValue){
 							// QTC type Initial
 							_task.QTC42Ver[j] = QTC42TypeIntialValue;

@@ -510,22 +510,13 @@ namespace DORBETEC
                         richTextBox1.Text
                             = _rsman.GetString(string.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + RowClick.ToString("00") + "_Spec"));
                     }
-                    else
-                    {//通常の項目説明
-                        richTextBox1.Text =
-                            _rsman.GetString(string.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + RowClick.ToString("00")));
-
-                    }
-
-                    // This second lookup always replaces the text set just above, so the _Spec
-                    // wording from the first branch never stays visible.
-                    if (_task.QMC1MTTypeFlag && _task.SelectedNodeNo == 12 && RowClick == nendcon)
+                    else if (_task.QMC1MTTypeFlag && _task.SelectedNodeNo == 12 && RowClick == nendcon)
                     {
                         richTextBox1.Text
                            = _rsman.GetString(string.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + RowClick.ToString("00") + "_MT"));
                     }
                     else
-                    {
+                    {//通常の項目説明
                         richTextBox1.Text
                            = _rsman.GetString(string.Format("KmkExplain_Group" + _task.SelectedNodeNo.ToString("00") + "_" + RowClick.ToString("00")));
                     }

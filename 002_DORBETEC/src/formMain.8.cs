@@ -321,7 +321,7 @@ namespace DORBETEC
 							// need to change one key.
 							if (_task.RDFStat_EachQTCDevice[Group] != ERDFs._ScreenSettingValue) {
 								foreach (ComRWInf x in _task.GetItemList(EListType._AllRD_1Device)){
-									int _node = x.nCom;
+									ushort _node = x.nCom;
 									for(ushort i = 1; i <= 4; ++i){
 										fName = Common.GetDicKey(_node,Group,i);
 										switch(_task.RDFStat_EachQTCDevice[Group]){

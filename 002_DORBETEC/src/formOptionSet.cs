@@ -1637,7 +1637,7 @@ namespace DORBETEC
                     ushort ch = 1;
                     for (ch = 1; ch <= 4; ch++)
                     {
-                        temp_key = Common.GetDicKey((int)udCom, _nDevice, ch);
+                        temp_key = Common.GetDicKey(udCom, _nDevice, ch);
                         switch (_task.RDFStat_EachQTCDevice[_nDevice]) //状態による分岐
                         {
                             case ERDFs._CopyData:   // コピーした値から
@@ -1971,7 +1971,7 @@ namespace DORBETEC
                     ushort ch = 1;
                     for (ch = 1; ch <= 4; ch++)
                     {
-                        skckey = Common.GetDicKey((int)udCom, _nDevice, ch);
+                        skckey = Common.GetDicKey(udCom, _nDevice, ch);
                         switch (_task.RDFStat_EachQTCDevice[_nDevice])           //状態による分岐
                         {
                             case ERDFs._CopyData:   // コピーした値から

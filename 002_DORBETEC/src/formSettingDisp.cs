@@ -305,7 +305,7 @@ namespace DORBETEC
                         {
                             ushort nCom = arylstRD[i].nCom;             //通信線Ｎｏ
                             ushort hundredsDigit = arylstRD[i].hundredsDigit;//下２桁
-                            ushort nDataNo = arylstRD[i].DataNo;       //データNo
+                            ushort nDataNo = (ushort)arylstRD[i].DataNo;       //データNo
 
                             // Channels are always 1 to 4 here, matching the CH number range noted
                             // on _nCHNo.

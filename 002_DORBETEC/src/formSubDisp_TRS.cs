@@ -422,7 +422,7 @@ using System.Windows.Forms;
             for (int i = 0; i < items.Count; i++) {
                 nCom = items[i].nCom;         //１００のとき
                 nCH = items[i].hundredsDigit; //XX0のとき
-                nDataNo = items[i].DataNo;    //各項目番号となる
+                nDataNo = (ushort)items[i].DataNo;    //各項目番号となる
 
                 // The key space is 16 devices by channels 1 to 4. For example, nCom 100, device 3
                 // and channel 2 gives GetDicKey(100, 3, 2).
@@ -613,7 +613,7 @@ using System.Windows.Forms;
             for (int i = 0; i < items.Count; i++) {
                 nCom = items[i].nCom;         //１００のとき
                 nCH = items[i].hundredsDigit; //XX0のとき
-                nDataNo = items[i].DataNo;    //各項目番号となる
+                nDataNo = (ushort)items[i].DataNo;    //各項目番号となる
 
                 // Only the target device's four channels are staged; other devices' DataRD entries
                 // are not touched.

@@ -98,7 +98,6 @@ namespace TenKeyLibrary
                     else
                     {
                         lblValue.ForeColor = Color.Red;   // out of range: shown red until the next key
-                        fresh = true;
                     }
                     return;
                 case "Cancel": Close(); return;

@@ -8,7 +8,7 @@
 set -e
 HERE=$(cd "$(dirname "$0")" && pwd)
 LINK=/dev/ttyUSB9
-case "$1" in /*) LINK=$1; shift ;; esac
+case "$1" in /dev/*) LINK=$1; shift ;; esac
 RUN=/tmp/qmc-device$(echo "$LINK" | tr / -)
 SHIM=$HERE/ptyshim.so
 
