@@ -722,6 +722,53 @@ namespace DORBETEC
         }
         #endregion
 
+        #region ------------------ File Load -----------------
+        /// <summary>
+        /// Reads a file written by DatFileSaveProc into DataRead and makes that the data source
+        /// (_ReadFile) of every device. Line 1 (the monitor version) is skipped; each later line is
+        /// "key,item name,device,channel,value". A line whose value is not a number (the save
+        /// writes none for a device in another state) leaves the value held for that key.
+        /// </summary>
+        public void DatFileLoadProc(string szFileName)
+        {
+            try
+            {
+                string[] lines = File.ReadAllLines(szFileName);
+                for (int i = 1; i < lines.Length; i++)
+                {
+                    string[] split = lines[i].Split(',');
+                    short value;
+                    if (short.TryParse(split[split.Length - 1], out value))
+                    {
+                        DataRead[split[0]] = value;
+                    }
+                }
+
+                RDFStat = ERDFs._ReadFile;
+                for (UInt16 i = 0; i < 16; i++)
+                {
+                    RDFStat_EachQTCDevice[i] = ERDFs._ReadFile;
+                }
+                DictionaryCopyForMultiDeviceWithDifferentRDFStat();
+
+                // The same refresh requests as after a copy (InstrumentCopy).
+                ComboxUpdateDataFlg = false;
+                SubDispUpdateReq = true;
+                UpdateComModuleNoFlg_SIF = true;
+                UpdateComModuleNoFlg_MainForm = true;
+                DispUpdateReq_CH2or4_TorD = true;
+                DispUpdateReq_C5orMT = true;
+            }
+            catch (Exception ex)
+            {
+                string szErrMsg = ex.Message;
+                System.Windows.Forms.MessageBox.Show(Properties.Resources.msg056, Properties.Resources.msg000,
+                                System.Windows.Forms.MessageBoxButtons.OK,
+                                System.Windows.Forms.MessageBoxIcon.Error);
+            }
+        }
+        #endregion
+
 
         /// <summary>
         /// To copy a whole of instrument.

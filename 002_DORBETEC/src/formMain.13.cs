@@ -172,5 +172,96 @@ namespace DORBETEC
 			// Saves the new password and its enable state to the system settings file.
 			_task.SystemXML.Write();
 		}
+
+		/// <summary>
+		/// File > End. The shutdown itself runs in formMain_FormClosed.
+		/// </summary>
+		private void EndEToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		/// <summary>
+		/// Runs Monitor_end (save the hub type, stop the regular reading, close the ports) once,
+		/// when the window has closed, whichever way it was closed.
+		/// </summary>
+		private void formMain_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			_task.Monitor_end();
+		}
+
+		private void PrinterPToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			_task.Printset(this);
+		}
+
+		/// <summary>
+		/// Shows the communication conditions over the screen, filled from the saved settings as
+		/// formOpening fills its copy. btnComSetting_Click_1 applies them and hides the panel.
+		/// </summary>
+		private void CommunicationConditionCToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				// A change here rebuilds the port list (ckbAllPort_CheckedChanged).
+				ckbAllPort.Checked = _task.SystemXML.Paramater.AllPortCheck;
+				numMaxConnect.Value = _task.SystemXML.Paramater.MaxConnect;
+				cmbCommPort.Text = _task.SystemXML.Paramater.CommPort;
+				cmbCommProtocol.Text = _task.SystemXML.Paramater.CommProtocol;
+				cmbCommNo.SelectedIndex = _task.SystemXML.Paramater.CommNo - 1;
+				cmbCommDatabitParity.Text = _task.SystemXML.Paramater.CommDatabitParity;
+				cmbCommSpeed.Text = _task.SystemXML.Paramater.CommSpeed;
+				cmbCommStopbit.Text = _task.SystemXML.Paramater.CommStopbit;
+				// ValueRead 0 means start online.
+				ckbStartOnline.Checked = (_task.SystemXML.Paramater.ValueRead == 0);
+				pnlCommCondition.Visible = true;
+				pnlCommCondition.BringToFront();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+			}
+		}
+
+		/// <summary>
+		/// File > Save: writes the settings of the current data source to a .dat file in
+		/// SetDataDir, as DataUpdateForm's FileSavebtn_Click does.
+		/// </summary>
+		private void fileSaveSToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			SaveFileDialog SaveFileDialog1 = new SaveFileDialog();
+			if (!System.IO.Directory.Exists(_task.SetDataDir))
+			{
+				System.IO.Directory.CreateDirectory(_task.SetDataDir);
+			}
+			SaveFileDialog1.InitialDirectory = _task.SetDataDir;
+			SaveFileDialog1.Filter = "*.dat(Data file)|*.dat";
+			SaveFileDialog1.DefaultExt = "dat";
+			SaveFileDialog1.FileName = string.Format("{0}_{1}_{2}_{3}_{4}_{5}.dat", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+			SaveFileDialog1.RestoreDirectory = true;
+			if (SaveFileDialog1.ShowDialog(this) != DialogResult.OK)
+			{
+				return;
+			}
+			_task.DatFileSaveProc(SaveFileDialog1.FileName);
+		}
+
+		/// <summary>
+		/// File > Load: reads a .dat file from SetDataDir into DataRead and makes it the data
+		/// source. The loader raises the refresh requests that the next tmRefresh tick acts on.
+		/// </summary>
+		private void fileLoadLToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.InitialDirectory = _task.SetDataDir;
+			openFileDialog.Filter = "*.dat(Data file)|*.dat";
+			openFileDialog.DefaultExt = "dat";
+			openFileDialog.RestoreDirectory = true;
+			if (openFileDialog.ShowDialog(this) != DialogResult.OK)
+			{
+				return;
+			}
+			_task.DatFileLoadProc(openFileDialog.FileName);
+		}
 	}
 }

@@ -592,6 +592,178 @@ namespace DORBETEC
             }
         }
 
+        /// <summary>
+        /// Refresh twin of CreateComboboxItem, on the same cells and with the same value-to-text
+        /// rule. A cell is touched only when its text differs from the stored value. A cell whose
+        /// list is not this one (a page can show lists of other lengths in one row, as the
+        /// ChMaster_ rows do) is rebuilt as CreateComboboxItem builds it.
+        /// </summary>
+        private void UpdateComboboxValue(short nConnectNo,
+                                         int nConnectDevice,
+                                         short ItemsNo,
+                                         string ResourceText,
+                                         ushort RowIndex,
+                                         ushort _nCom,
+                                         Boolean ChFlag,
+                                         Boolean CH24NoFlg = false)
+        {
+            try
+            {
+                for (short cnt = 0; cnt < (ChFlag ? 4 : 1); cnt++)
+                {
+                    // With CH24NoFlg only channels 1 and 3 hold drop-downs.
+                    if (CH24NoFlg && (cnt == 1 || cnt == 3))
+                    {
+                        continue;
+                    }
+                    UpdateComboboxCell(nConnectNo * 4 + cnt + 1, RowIndex, nConnectDevice, ItemsNo, ResourceText, _nCom, cnt + 1, true);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Refresh twin of CreateComboboxItem_OutFunction: channels 2 and 4 read the "CH24_" names,
+        /// and, as there, a stored value outside the list is not reset.
+        /// </summary>
+        private void UpdateComboboxValue_OutFunction(short nConnectNo,
+                                                     int nConnectDevice,
+                                                     short ItemsNo,
+                                                     string ResourceText,
+                                                     short RowIndex,
+                                                     ushort _nCom)
+        {
+            try
+            {
+                for (short cnt = 0; cnt < 4; cnt++)
+                {
+                    string _select = (cnt == 1 || cnt == 3) ? ResourceText + "CH24_" : ResourceText;
+                    UpdateComboboxCell(nConnectNo * 4 + cnt + 1, RowIndex, nConnectDevice, ItemsNo, _select, _nCom, cnt + 1, false);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The operation page's online refresh of rows 0 (kind 0, output on/off), 1 (kind 1, AT)
+        /// and 3 (kind 2, auto/manual). The cells are those of CreateComboboxItem with ChFlag; the
+        /// edit rules of AT and auto/manual are checked where a change is made
+        /// (dataGridView1_CellValueChanged), so kind selects nothing here.
+        /// </summary>
+        private void UpdateComboboxValue_UntenGroup(short nConnectNo,
+                                                    int nConnectDevice,
+                                                    short ItemsNo,
+                                                    string ResourceText,
+                                                    ushort RowIndex,
+                                                    ushort _nCom,
+                                                    int kind)
+        {
+            UpdateComboboxValue(nConnectNo, nConnectDevice, ItemsNo, ResourceText, RowIndex, _nCom, true);
+        }
+
+        /// <summary>
+        /// Shows in one drop-down cell the name of the value stored under (_nCom, device, channel).
+        /// Item 86 is stored one-based. With bCheck, a value outside the list shows item 00 and is
+        /// reset, as in CreateComboboxItem. ComboxUpdateDataFlg is up while the cell changes, so
+        /// dataGridView1_CellValueChanged does not take it for a user edit.
+        /// </summary>
+        private void UpdateComboboxCell(int col, int row, int nConnectDevice, short ItemsNo, string ResourceText, ushort _nCom, int ch, bool bCheck)
+        {
+            var resources = Properties.Resources.ResourceManager;
+            string key = Common.GetDicKey(_nCom, nConnectDevice, ch);
+            short offset = (short)(_nCom == 86 ? 1 : 0);
+            List<string> ItemList = new List<string>();
+            for (short i = 0; i < ItemsNo; i++)
+            {
+                ItemList.Add(resources.GetString(ResourceText + i.ToString("00")));
+            }
+            string strTmp = resources.GetString(ResourceText + (_task.DataRD[key] - offset).ToString("00"));
+            if (bCheck && !ItemList.Contains(strTmp))
+            {
+                strTmp = ItemList[0];
+                _task.DataRD[key] = offset;
+            }
+
+            DataGridViewComboBoxCell cmbItems = dataGridView1[col, row] as DataGridViewComboBoxCell;
+            bool sameList = cmbItems != null && cmbItems.Items.Count == ItemsNo && Equals(cmbItems.Items[0], ItemList[0]);
+            if (sameList && Equals(cmbItems.Value, strTmp))
+            {
+                return;
+            }
+            try
+            {
+                _task.ComboxUpdateDataFlg = true;
+                if (sameList)
+                {
+                    cmbItems.Value = strTmp;
+                }
+                else
+                {
+                    cmbItems = new DataGridViewComboBoxCell();
+                    cmbItems.Items.AddRange(ItemList.ToArray());
+                    cmbItems.Value = strTmp;
+                    cmbItems.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+                    dataGridView1[col, row] = cmbItems;
+                    adjDropDownWidth(cmbItems);
+                }
+                dataGridView1.EndEdit(DataGridViewDataErrorContexts.Commit);
+            }
+            finally
+            {
+                _task.ComboxUpdateDataFlg = false;
+            }
+        }
+
+        /// <summary>
+        /// Re-applies the per-cell locks of page Nodenum. Every caller calls it right after it
+        /// clears dataGridView1.ReadOnly: the grid drops the cells' own ReadOnly when it is made
+        /// read-only as a whole, so the locks of the page must be set again. Text cells that stay
+        /// editable still go through the setting dialog on CellClick, and some pages (5) check
+        /// clickCell.ReadOnly there, so locking every text cell would stop those edits.
+        /// </summary>
+        private void SetDataGridViewTextCellReadOnly(short Nodenum)
+        {
+            if (Nodenum != 0 && Nodenum != 11)
+            {
+                // Pages 1 to 10 keep their rules in the CheckCellEnable* method of the page,
+                // run for each visible device (the caller passes the shown page).
+                UpdateEnableDatagridviewcell_ChangeNode_ComError();
+                return;
+            }
+            for (int j = 0; j < _task.OCK.VisibleCnt; j++)
+            {
+                for (int row = 0; row < dataGridView1.RowCount; row++)
+                {
+                    for (int k = 1; k <= 4; k++)
+                    {
+                        // As Datagridview1_koushin locks them: page 0 its monitor rows 0 to 8;
+                        // page 11 all but rows 1 to 4 and channel 1 of row 0.
+                        dataGridView1[4 * j + k, row].ReadOnly = (Nodenum == 0) ? (row < 9) : (row > 4 || (row == 0 && k > 1));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The same for the hub pages, which keep their locks in CheckUSBorRS485 (12) and
+        /// SetQMCEVTInOutCellStyle (13). Page 14 holds only drop-downs and has nothing to lock.
+        /// </summary>
+        private void SetDataGridViewTextCellReadOnly_QMCGroup(short Nodenum)
+        {
+            if (Nodenum == 12)
+            {
+                CheckUSBorRS485();
+            }
+            else if (Nodenum == 13)
+            {
+                SetQMCEVTInOutCellStyle();
+            }
+        }
+
         #endregion
 
         #region セル幅調整用

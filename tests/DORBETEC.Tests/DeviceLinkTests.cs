@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using ShinkoComm_V205;
+using Xunit;
+
+namespace DORBETEC.Tests
+{
+    /// <summary>
+    /// The program's ComCheck and TaskMgr.ComErrMk over STDComm, the virtual serial port and the
+    /// device stand-in, joined as formMain.initialProc joins them.
+    /// </summary>
+    public class DeviceLinkTests : IDisposable
+    {
+        readonly TaskMgr _task;
+        readonly string _log;
+
+        public DeviceLinkTests()
+        {
+            ProgramEnvironment.Prepare();
+            _log = ProgramEnvironment.StartDevice();
+            _task = new TaskMgr();
+            _task.QMCCom = new STDComm();
+            _task.OCK.ConnectNo = 1;
+            _task.DeviceTimeout = 1000;
+            _task.OCK.Com.TimeOut = 1200;
+            _task.CreateDictionary();
+            _task.Live = true;
+            _task.Protocol_Update(false);
+            _task.LoadComSet(3, ProgramEnvironment.Port, "57600", Parity.Even, "8", StopBits.One, _task.OCK.Com.TimeOut, 0);
+        }
+
+        public void Dispose()
+        {
+            _task.QMCCom.PortClose();
+            ProgramEnvironment.StopDevice();
+        }
+
+        [Fact]
+        public void ConnectCheckThenWriteAndReadBackAValue()
+        {
+            Assert.True(_task.ComHandleChk(ProgramEnvironment.Port));
+            Assert.Equal(2, _task.Sendcomm.ConnectChk(1, false));
+            Assert.True(_task.DataConnect[0] && _task.DataConnect[1] && !_task.DataConnect[2]);
+
+            // SV (item 9) of device 1, channel 2: register base + 4 * 1 + 1.
+            Assert.Equal(Ecst._OK, _task.Sendcomm.OneItemWrite(1, 9, 1, 2, 1, "0123"));
+            _task.DataRD[Common.GetDicKey(9, 1, 2)] = 0;
+            Assert.Equal(Ecst._OK, _task.Sendcomm.OneItemRead(1, 9, 1, 64));
+            Assert.Equal(0x123, _task.DataRD[Common.GetDicKey(9, 1, 2)]);
+            string address = (Convert.ToInt32(_task.Com_Kmk[9], 16) + 5).ToString("X4");
+            Assert.Contains("W " + address + " = 0123", File.ReadAllText(_log));
+        }
+
+        [Fact]
+        public void ADeviceThatDoesNotAnswerGivesNoResponse()
+        {
+            Assert.Equal(Ecst._NonRespon, _task.Sendcomm.OneItemRead(2, 172, 1, 1));
+        }
+    }
+}
