@@ -92,6 +92,11 @@ namespace DORBETEC
             dgvError.Columns[4].HeaderText = Properties.Resources.formError_05;  // エラー
             dgvError.Columns[5].HeaderText = Properties.Resources.formError_06;  // メモ
             btnClose.Text = Properties.Resources.formError_07;
+            float[] weights = { 40, 100, 200, 50, 140, 130 };
+            for (int i = 0; i < weights.Length; i++)
+            {
+                dgvError.Columns[i].FillWeight = weights[i];
+            }
         }
 
         public formError(TaskMgr task)

@@ -784,9 +784,9 @@ namespace DORBETEC
                 string strTmp = "";
                 foreach (string str in combo.Items)
                 {
-                    // Widths are measured with the cell's own style font; a null Font makes
-                    // TextRenderer use its default font.
-                    int w = TextRenderer.MeasureText(str, cell.Style.Font).Width;
+                    // Widths are measured with the cell's own style font, else the grid's font
+                    // (Mono's TextRenderer throws on a null Font).
+                    int w = TextRenderer.MeasureText(str, cell.Style.Font ?? dataGridView1.Font).Width;
                     if (w > width)
                     {
                         width = w;

@@ -309,7 +309,6 @@ namespace DORBETEC
             // 
             // treeView1: the nodes are added at run time (InitializeTreeView)
             // 
-            this.treeView1.HideSelection = false;
             this.treeView1.Name = "treeView1";
             this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
             this.treeView1.Enter += new System.EventHandler(this.treeView1_Enter);
@@ -343,16 +342,16 @@ namespace DORBETEC
             this.pnlCommCondition.Controls.Add(this.lblCommPort);
             this.pnlCommCondition.Controls.Add(this.cmbCommPort);
             this.pnlCommCondition.Controls.Add(this.ckbAllPort);
+            this.pnlCommCondition.Controls.Add(this.lblCommProtocol);
+            this.pnlCommCondition.Controls.Add(this.cmbCommProtocol);
+            this.pnlCommCondition.Controls.Add(this.lblCommNo);
+            this.pnlCommCondition.Controls.Add(this.cmbCommNo);
             this.pnlCommCondition.Controls.Add(this.lblCommSpeed);
             this.pnlCommCondition.Controls.Add(this.cmbCommSpeed);
             this.pnlCommCondition.Controls.Add(this.lblCommDatabitParity);
             this.pnlCommCondition.Controls.Add(this.cmbCommDatabitParity);
             this.pnlCommCondition.Controls.Add(this.lblCommStopbit);
             this.pnlCommCondition.Controls.Add(this.cmbCommStopbit);
-            this.pnlCommCondition.Controls.Add(this.lblCommNo);
-            this.pnlCommCondition.Controls.Add(this.cmbCommNo);
-            this.pnlCommCondition.Controls.Add(this.lblCommProtocol);
-            this.pnlCommCondition.Controls.Add(this.cmbCommProtocol);
             this.pnlCommCondition.Controls.Add(this.lblMaxConnect);
             this.pnlCommCondition.Controls.Add(this.numMaxConnect);
             this.pnlCommCondition.Controls.Add(this.lblReading);
@@ -363,7 +362,7 @@ namespace DORBETEC
             this.pnlCommCondition.Controls.Add(this.btnComSetting);
             this.pnlCommCondition.Location = new System.Drawing.Point(300, 100);
             this.pnlCommCondition.Name = "pnlCommCondition";
-            this.pnlCommCondition.Size = new System.Drawing.Size(380, 400);
+            this.pnlCommCondition.Size = new System.Drawing.Size(380, 340);
             this.pnlCommCondition.Visible = false;
             this.lblCommPort.Location = new System.Drawing.Point(12, 15);
             this.lblCommPort.Name = "lblCommPort";
@@ -376,7 +375,7 @@ namespace DORBETEC
             this.ckbAllPort.Name = "ckbAllPort";
             this.ckbAllPort.Size = new System.Drawing.Size(350, 22);
             this.ckbAllPort.CheckedChanged += new System.EventHandler(this.ckbAllPort_CheckedChanged);
-            this.lblCommSpeed.Location = new System.Drawing.Point(12, 71);
+            this.lblCommSpeed.Location = new System.Drawing.Point(12, 127);
             this.lblCommSpeed.Name = "lblCommSpeed";
             this.lblCommSpeed.Size = new System.Drawing.Size(170, 20);
             this.cmbCommSpeed.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -385,10 +384,10 @@ namespace DORBETEC
             "19200",
             "38400",
             "57600"});
-            this.cmbCommSpeed.Location = new System.Drawing.Point(190, 68);
+            this.cmbCommSpeed.Location = new System.Drawing.Point(190, 124);
             this.cmbCommSpeed.Name = "cmbCommSpeed";
             this.cmbCommSpeed.Size = new System.Drawing.Size(120, 21);
-            this.lblCommDatabitParity.Location = new System.Drawing.Point(12, 99);
+            this.lblCommDatabitParity.Location = new System.Drawing.Point(12, 155);
             this.lblCommDatabitParity.Name = "lblCommDatabitParity";
             this.lblCommDatabitParity.Size = new System.Drawing.Size(170, 20);
             this.cmbCommDatabitParity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -396,35 +395,35 @@ namespace DORBETEC
             "8 none",
             "8 even",
             "8 odd"});
-            this.cmbCommDatabitParity.Location = new System.Drawing.Point(190, 96);
+            this.cmbCommDatabitParity.Location = new System.Drawing.Point(190, 152);
             this.cmbCommDatabitParity.Name = "cmbCommDatabitParity";
             this.cmbCommDatabitParity.Size = new System.Drawing.Size(120, 21);
-            this.lblCommStopbit.Location = new System.Drawing.Point(12, 127);
+            this.lblCommStopbit.Location = new System.Drawing.Point(12, 183);
             this.lblCommStopbit.Name = "lblCommStopbit";
             this.lblCommStopbit.Size = new System.Drawing.Size(170, 20);
             this.cmbCommStopbit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCommStopbit.Items.AddRange(new object[] {
             "1",
             "2"});
-            this.cmbCommStopbit.Location = new System.Drawing.Point(190, 124);
+            this.cmbCommStopbit.Location = new System.Drawing.Point(190, 180);
             this.cmbCommStopbit.Name = "cmbCommStopbit";
             this.cmbCommStopbit.Size = new System.Drawing.Size(120, 21);
-            this.lblCommNo.Location = new System.Drawing.Point(12, 155);
+            this.lblCommNo.Location = new System.Drawing.Point(12, 99);
             this.lblCommNo.Name = "lblCommNo";
             this.lblCommNo.Size = new System.Drawing.Size(170, 20);
             this.cmbCommNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCommNo.Items.AddRange(new object[] {
             "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16"});
-            this.cmbCommNo.Location = new System.Drawing.Point(190, 152);
+            this.cmbCommNo.Location = new System.Drawing.Point(190, 96);
             this.cmbCommNo.Name = "cmbCommNo";
             this.cmbCommNo.Size = new System.Drawing.Size(120, 21);
-            this.lblCommProtocol.Location = new System.Drawing.Point(12, 183);
+            this.lblCommProtocol.Location = new System.Drawing.Point(12, 71);
             this.lblCommProtocol.Name = "lblCommProtocol";
             this.lblCommProtocol.Size = new System.Drawing.Size(170, 20);
             this.cmbCommProtocol.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbCommProtocol.Items.AddRange(new object[] {
             "Modbus RTU"});
-            this.cmbCommProtocol.Location = new System.Drawing.Point(190, 180);
+            this.cmbCommProtocol.Location = new System.Drawing.Point(190, 68);
             this.cmbCommProtocol.Name = "cmbCommProtocol";
             this.cmbCommProtocol.Size = new System.Drawing.Size(120, 21);
             this.lblMaxConnect.Location = new System.Drawing.Point(12, 211);
@@ -452,11 +451,11 @@ namespace DORBETEC
             this.ckbStartOnline.Size = new System.Drawing.Size(350, 22);
             this.USBmemolbl.Location = new System.Drawing.Point(12, 266);
             this.USBmemolbl.Name = "USBmemolbl";
-            this.btnDeviceMng.Location = new System.Drawing.Point(12, 360);
+            this.btnDeviceMng.Location = new System.Drawing.Point(12, 300);
             this.btnDeviceMng.Name = "btnDeviceMng";
             this.btnDeviceMng.Size = new System.Drawing.Size(170, 28);
             this.btnDeviceMng.Click += new System.EventHandler(this.btnDeviceMng_Click);
-            this.btnComSetting.Location = new System.Drawing.Point(290, 360);
+            this.btnComSetting.Location = new System.Drawing.Point(290, 300);
             this.btnComSetting.Name = "btnComSetting";
             this.btnComSetting.Size = new System.Drawing.Size(75, 28);
             this.btnComSetting.Text = "OK";

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DORBETEC.Properties;
+using Xunit;
+
+namespace DORBETEC.Tests
+{
+    /// <summary>
+    /// The main window started through its own constructor and Load, with System.xml pointing at
+    /// the device stand-in (needs a display and the pty shim: see README).
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        readonly formMain _form;
+
+        public MainWindowTests()
+        {
+            ProgramEnvironment.Prepare();
+            ProgramEnvironment.StartDevice();
+            _form = new formMain();
+            _form.Show();   // runs formMain_Load: the start-up read, the tree and page 0
+        }
+
+        public void Dispose()
+        {
+            _form.Close();  // FormClosed runs Monitor_end, which closes the port
+            _form.Dispose();
+            ProgramEnvironment.StopDevice();
+        }
+
+        T Field<T>(string name)
+        {
+            return (T)typeof(formMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_form);
+        }
+
+        [Fact]
+        public void StartsWithTheTreeAndPageZero()
+        {
+            TaskMgr task = Field<TaskMgr>("_task");
+            DataGridView grid = _form.dataGridView1;
+
+            Assert.Same(_form, Application.OpenForms["formMain"]);
+            Assert.Null(Field<formOpening>("_openingDlg"));
+            Assert.Equal(ERDFs._QMCFile, task.RDFStat);
+            Assert.Equal(7, Field<TreeView>("treeView1").Nodes.Count);
+            Assert.Equal(0, task.SelectedNodeNo);
+            Assert.Equal(task.GroupNodekmkNo[0], grid.RowCount);
+            Assert.Equal(1 + 4 * task.OCK.VisibleCnt, grid.ColumnCount);
+            Assert.Equal(Resources.formMain_kmk_000, grid[0, 0].Value);
+            Assert.IsType<DataGridViewComboBoxCell>(grid[4, 6]);
+            Assert.False(Field<Panel>("pnlCommCondition").Visible);
+        }
+
+        [Fact]
+        public void SelectingATreePageFillsTheGridWithItsItems()
+        {
+            TaskMgr task = Field<TaskMgr>("_task");
+            TreeView tree = Field<TreeView>("treeView1");
+            DataGridView grid = _form.dataGridView1;
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+
+            Assert.Equal(1, task.SelectedNodeNo);
+            Assert.Equal(task.GroupNodekmkNo[1], grid.RowCount);
+            Assert.Equal(Resources.ResourceManager.GetString("formMain_kmk_" + task.GroupNodekmkNo[0].ToString("000")), grid[0, 0].Value);
+            ushort com = (ushort)task.GetComNoFromDatagridviewcell(1, 0, 0);
+            for (int ch = 1; ch <= 4; ch++)
+            {
+                string text = Resources.ResourceManager.GetString("Select_Main_OutOnOff_" + task.DataRD[Common.GetDicKey(com, task.OCK.Connectdevice[0], ch)].ToString("00"));
+                Assert.Equal(text, grid[ch, 0].Value);
+            }
+        }
+
+        [Fact]
+        public void FileSaveThenFileLoadGivesBackTheSavedValues()
+        {
+            TaskMgr task = Field<TaskMgr>("_task");
+            string key = Common.GetDicKey(9, 0, 1);
+            var sources = new[] { task.DataRD, task.DataDefaut, task.DataCopy, task.DataRead, task.DataScreenSetting };
+            string file = Path.Combine(task.SetDataDir, "MainWindowTests.dat");
+
+            foreach (var data in sources) data[key] = 123;
+            task.DatFileSaveProc(file);
+            foreach (var data in sources) data[key] = 0;
+            task.DatFileLoadProc(file);
+
+            Assert.Equal(123, task.DataRead[key]);
+            Assert.Equal(123, task.DataRD[key]);
+            Assert.Equal(ERDFs._ReadFile, task.RDFStat);
+            Assert.All(task.RDFStat_EachQTCDevice, s => Assert.Equal(ERDFs._ReadFile, s));
+            _form.lblReadStatusShow();
+            Assert.Equal(Resources.msg035, _form.lblReadStatus.Text);
+        }
+    }
+}
