@@ -1001,10 +1001,10 @@ namespace DORBETEC
                                 switch ((DataRD[Common.GetDicKey(43, ndevice, nCHNo)]))
                                 {
                                     case 0:
-                                        sText = tani003;
+                                        sText = tani009;
                                         break;
                                     default:
-                                        sText = tani004;
+                                        sText = tani010;
                                         break;
                                 }
                                 break;

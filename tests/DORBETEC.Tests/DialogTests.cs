@@ -63,7 +63,7 @@ namespace DORBETEC.Tests
         public void TheErrorHistoryListsAWordTheDeviceRefused()
         {
             // SV (item 9) of device 1 (index 0), channel 3: register base + 4 * 0 + 2.
-            Connect(t => "");
+            Connect(t => "--refuse-write " + (Convert.ToInt32(t.Com_Kmk[9], 16) + 2).ToString("X4"));
             // Created once before any write, as in formMain's Load.
             formError errorDlg = new formError(_task);
             // The list is made fresh before each write, as formSubDisp_TRS does.
@@ -114,7 +114,7 @@ namespace DORBETEC.Tests
             // The progress window lives on the read thread; click its Cancel once it is up.
             System.Windows.Forms.Timer clicker = new System.Windows.Forms.Timer { Interval = 500 };
             clicker.Tick += (s, e) => ClickOn<formReadDisp>("Cmd_Cancel");
-            //clicker.Start();
+            clicker.Start();
             // The read-all of formSubDisp_TRS: it waits, pumping, until the read thread ends.
             _task.ReadCancel(1);
             clicker.Stop();
