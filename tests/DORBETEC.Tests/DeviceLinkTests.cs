@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Ports;
-using ShinkoComm_V205;
 using Xunit;
 
 namespace DORBETEC.Tests
@@ -20,14 +18,8 @@ namespace DORBETEC.Tests
             ProgramEnvironment.Prepare();
             _log = ProgramEnvironment.StartDevice();
             _task = new TaskMgr();
-            _task.QMCCom = new STDComm();
-            _task.OCK.ConnectNo = 1;
-            _task.DeviceTimeout = 1000;
-            _task.OCK.Com.TimeOut = 1200;
             _task.CreateDictionary();
-            _task.Live = true;
-            _task.Protocol_Update(false);
-            _task.LoadComSet(3, ProgramEnvironment.Port, "57600", Parity.Even, "8", StopBits.One, _task.OCK.Com.TimeOut, 0);
+            ProgramEnvironment.Connect(_task);
         }
 
         public void Dispose()

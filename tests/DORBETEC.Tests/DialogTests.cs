@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using ShinkoComm_V205;
 using Xunit;
 
 namespace DORBETEC.Tests
@@ -17,36 +15,19 @@ namespace DORBETEC.Tests
     {
         TaskMgr _task;
 
-        // Joined as formMain.initialProc joins them (see DeviceLinkTests).
         void Connect(Func<TaskMgr, string> deviceOptions)
         {
             ProgramEnvironment.Prepare();
             _task = new TaskMgr();
             _task.CreateDictionary();
             ProgramEnvironment.StartDevice(deviceOptions(_task));
-            _task.QMCCom = new STDComm();
-            _task.OCK.ConnectNo = 1;
-            _task.DeviceTimeout = 1000;
-            _task.OCK.Com.TimeOut = 1200;
-            _task.Live = true;
-            _task.Protocol_Update(false);
-            _task.LoadComSet(3, ProgramEnvironment.Port, "57600", Parity.Even, "8", StopBits.One, _task.OCK.Com.TimeOut, 0);
+            ProgramEnvironment.Connect(_task);
         }
 
         public void Dispose()
         {
             _task.QMCCom.PortClose();
             ProgramEnvironment.StopDevice();
-        }
-
-        /// <summary>Pumps this thread's messages until the condition holds or 30 s pass.</summary>
-        static void PumpUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 3000 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
 
         /// <summary>Runs a click on a control of a form that another thread owns and pumps.</summary>
@@ -82,20 +63,12 @@ namespace DORBETEC.Tests
             write.SetParameter(1, new List<ComRWInf> { new ComRWInf { nCom = 9, hundredsDigit = 1, DataNo = 16, TimeOut = 300, ErrChk = true } });
             write.WriteStart();
             // The write thread reports the refused word in a message box (msg150); answer it.
-            PumpUntil(() =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
-                if (box != null)
-                {
-                    box.BeginInvoke((Action)box.Close);
-                }
-                return complete;
-            });
+            ProgramEnvironment.PumpUntil(() => complete);
             Assert.True(complete);
             Assert.Equal(1, _task.ComErrorNo);
 
             // Its timer picks up the request and reloads the list.
-            PumpUntil(() => !_task.FormErrorUpdateReq);
+            ProgramEnvironment.PumpUntil(() => !_task.FormErrorUpdateReq);
             DataGridView grid = errorDlg.dgvError;
             Assert.Equal(1, grid.Rows.Count);
             Assert.StartsWith("9 ", (string)grid.Rows[0].Cells[2].Value);

@@ -3,6 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.IO.Ports;
+using System.Threading;
+using System.Windows.Forms;
+using ShinkoComm_V205;
 using Xunit;
 
 // The program keeps process-wide state (working directory, user folders, one serial port).
@@ -17,7 +21,8 @@ namespace DORBETEC.Tests
     /// </summary>
     static class ProgramEnvironment
     {
-        public const string Port = "/dev/ttyUSB9";
+        // Another link keeps parallel runs apart (dotnet test -e DORBETEC_TEST_PORT=/dev/ttyUSB4).
+        public static readonly string Port = Environment.GetEnvironmentVariable("DORBETEC_TEST_PORT") ?? "/dev/ttyUSB9";
 
         public static string ExeDir => AppDomain.CurrentDomain.BaseDirectory;
 
@@ -46,7 +51,7 @@ namespace DORBETEC.Tests
             {
                 string xmlDir = Path.Combine(appData, Common.SHINKOLORBEVIO_FOLDER, Common.DORBETEC_Vxx_FOLDER);
                 Directory.CreateDirectory(xmlDir);
-                File.Copy(Path.Combine(DeviceDir, "System.xml"), Path.Combine(xmlDir, "System.xml"));
+                File.WriteAllText(Path.Combine(xmlDir, "System.xml"), File.ReadAllText(Path.Combine(DeviceDir, "System.xml")).Replace("/dev/ttyUSB9", Port));
             }
             return appData;
         }
@@ -56,6 +61,39 @@ namespace DORBETEC.Tests
         {
             Assert.Equal(0, Run("start-device.sh", Port + " " + options));
             return Path.Combine("/tmp", "qmc-device" + Port.Replace('/', '-'), "device.log");
+        }
+
+        /// <summary>Joins the task to the serial port as formMain.initialProc does.</summary>
+        public static void Connect(TaskMgr task)
+        {
+            task.QMCCom = new STDComm();
+            task.OCK.ConnectNo = 1;
+            task.DeviceTimeout = 1000;
+            task.OCK.Com.TimeOut = 1200;
+            task.Live = true;
+            task.Protocol_Update(false);
+            task.LoadComSet(3, Port, "57600", Parity.Even, "8", StopBits.One, task.OCK.Com.TimeOut, 0);
+        }
+
+        /// <summary>
+        /// Pumps this thread's messages until the condition holds or 30 s pass, closing the
+        /// program's message boxes (and counting them) on the way.
+        /// </summary>
+        public static int PumpUntil(Func<bool> done)
+        {
+            int boxes = 0;
+            for (int i = 0; i < 3000 && !done(); i++)
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                if (box != null && box.IsHandleCreated)
+                {
+                    box.BeginInvoke((Action)box.Close);
+                    boxes++;
+                }
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return boxes;
         }
 
         public static void StopDevice()
