@@ -694,12 +694,24 @@ namespace DORBETEC
             textBoxEdit.KeyPress += dataGridViewTextBox_KeyPress;
           }
         }
+        // Mono's combo editor never marks the cell dirty, so CurrentCellDirtyStateChanged does
+        // not commit it; the user's choice is committed here instead.
+        else if (e.Control is DataGridViewComboBoxEditingControl)
+        {
+          ((ComboBox)e.Control).SelectionChangeCommitted -= dataGridViewComboBox_SelectionChangeCommitted;
+          ((ComboBox)e.Control).SelectionChangeCommitted += dataGridViewComboBox_SelectionChangeCommitted;
+        }
       }
       catch (Exception)
       {
       }
     }
     #endregion
+
+    private void dataGridViewComboBox_SelectionChangeCommitted(object sender, EventArgs e)
+    {
+      dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+    }
 
     #region dataGridViewTextBox_KeyPress
     private void dataGridViewTextBox_KeyPress(object sender, KeyPressEventArgs e)

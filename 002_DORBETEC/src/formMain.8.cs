@@ -43,7 +43,7 @@ namespace DORBETEC
 
 				//データグリッドビュー上でコンボボックスの値が変更されたとき
 				if ((DispRow >= 0) && (DispCol > 0) && (cell.GetType() == typeof(DataGridViewComboBoxCell))
-					 && (dgv.IsCurrentCellDirty)) {
+					 && (dgv.IsCurrentCellDirty || (dgv.IsCurrentCellInEditMode && dgv.CurrentCell == cell))) {  // Mono never sets IsCurrentCellDirty
 					try {
 						//シーケンス等の場合は通信ノード番号が異なるので、チェックしておく
 						Node = (ushort)_task.GetComNoFromDatagridviewcell(_task.SelectedNodeNo, DispRow, DispCol);

@@ -50,8 +50,8 @@ namespace DORBETEC
             this.txtNewPassword1.KeyPress += Text_KeyPress;
             this.txtNewPassword2.KeyPress += Text_KeyPress;
 
-            // Protection counts as on only when the stored value equals the hash of "True". An
-            // empty or any other value leaves the box unchecked.
+            // The box ("no password") is checked only when the stored value equals the hash of
+            // "True"; the start-up prompt asks only when it is the hash of "False".
             this.PasswordEnableCheckbox.Checked = API.HashPassword("True") == this._szPasswordEnable;
         }
 

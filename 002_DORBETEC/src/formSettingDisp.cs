@@ -459,6 +459,8 @@ namespace DORBETEC
         /// <param name="e"></param>
         private void Text_Validating(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono validates every box on Close, the hidden ones too; only the shown one counts.
+            if (!((Control)sender).Visible) return;
             //フォームにフォーカスがない場合はValidatingを成功
             if ((!this.ActiveControl.CausesValidation) || (!this.CausesValidation))
             {
@@ -869,7 +871,9 @@ namespace DORBETEC
 
                 case (char)13:    //Enter --OK
                     _lstTexts[_nIndex].Modified = true;
-                    this.cmdOk.PerformClick();
+                    // Focus on OK validates the box first (Mono's PerformClick does not).
+                    if (this.cmdOk.Focus())
+                        this.cmdOk.PerformClick();
 
                     break;
 

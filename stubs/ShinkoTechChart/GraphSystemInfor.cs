@@ -80,8 +80,11 @@ namespace ShinkoTechChart
         public DeviceInfor() { }
         public DeviceInfor(string name, List<ChanelInfor> channels) { DeviceName = name; ChanelInforList = channels; }
 
-        public bool GetOnline() { return ChanelInforList.Exists(c => c.GetOnline()); }
-        public void SetOnlineAll(bool online) { ChanelInforList.ForEach(c => c.SetOnline(online)); }
+        // The device's own flag: DORBETEC turns channels 3/4 back on one by one while the device
+        // is off, so it cannot be derived from the channels.
+        private bool online;
+        public bool GetOnline() { return online; }
+        public void SetOnlineAll(bool online) { this.online = online; ChanelInforList.ForEach(c => c.SetOnline(online)); }
     }
 
     public class ChanelInfor
