@@ -24,7 +24,7 @@ namespace DORBETEC.Tests
             _log = ProgramEnvironment.StartDevice();
             _form = new formMain();
             _form.Show();
-            _task = Field<TaskMgr>(_form, "_task");
+            _task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
             ProgramEnvironment.PumpUntil(() => _task.OnlineStat == OnlineStatus._Online);
             Assert.Equal(OnlineStatus._Online, _task.OnlineStat);
         }
@@ -35,11 +35,6 @@ namespace DORBETEC.Tests
             _form.Close();
             _form.Dispose();
             ProgramEnvironment.StopDevice();
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         /// <summary>Runs a Click handler of the form as its control would.</summary>
@@ -72,7 +67,7 @@ namespace DORBETEC.Tests
         /// <summary>Picks a combo item on page 1 (channel 1 of the first device) as the user does.</summary>
         string EditPage1Combo(int index)
         {
-            TreeView tree = Field<TreeView>(_form, "treeView1");
+            TreeView tree = ProgramEnvironment.Field<TreeView>(_form, "treeView1");
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
             DataGridView grid = _form.dataGridView1;
             var cell = (DataGridViewComboBoxCell)grid[1, 0];
@@ -129,7 +124,7 @@ namespace DORBETEC.Tests
             _task.DataScreenSetting[Common.GetDicKey(8, 1, 3)] = 0x0155;
 
             Click(_form, "downloadDToolStripMenuItem_Click");
-            ProgramEnvironment.PumpUntil(() => Field<ThreadWrite>(_form._trsDlg, "_writeThread") == null && !_form._trsDlg.Visible);
+            ProgramEnvironment.PumpUntil(() => ProgramEnvironment.Field<ThreadWrite>(_form._trsDlg, "_writeThread") == null && !_form._trsDlg.Visible);
 
             Assert.Contains("W " + Address(8, 1, 3) + " = 0155", Log);
             Assert.Equal(0x0155, _task.DataRD[Common.GetDicKey(8, 1, 3)]);
@@ -149,8 +144,8 @@ namespace DORBETEC.Tests
                 // A dialog that OK did not close is cancelled, so the test fails instead of hanging.
                 if (type.Tag != null) { dlg.Close(); return; }
                 type.Tag = dlg;
-                Field<TextBox>(dlg, "txtSetDisp").Text = "341";
-                Button ok = Field<Button>(dlg, "cmdOk");
+                ProgramEnvironment.Field<TextBox>(dlg, "txtSetDisp").Text = "341";
+                Button ok = ProgramEnvironment.Field<Button>(dlg, "cmdOk");
                 if (ok.Focus()) ok.PerformClick();
             };
             type.Start();
@@ -171,7 +166,7 @@ namespace DORBETEC.Tests
         [Fact]
         public void WithSynchronizationAPage1ComboChangeGoesToAllFourChannels()
         {
-            ToolStripMenuItem enabled = Field<ToolStripMenuItem>(_form, "enabledSynSet");
+            ToolStripMenuItem enabled = ProgramEnvironment.Field<ToolStripMenuItem>(_form, "enabledSynSet");
             enabled.PerformClick();
             Assert.True(_task.SynchronizationSetFlg);
             Assert.True(enabled.Checked);
@@ -205,7 +200,7 @@ namespace DORBETEC.Tests
             answer.Start();
 
             // Device copy: Copy on device 1's selector, Paste on device 2's.
-            ComboBox[] devices = Field<ComboBox[]>(_form, "CbbDev");
+            ComboBox[] devices = ProgramEnvironment.Field<ComboBox[]>(_form, "CbbDev");
             devices[0].ContextMenuStrip.Items[0].PerformClick();
             devices[1].ContextMenuStrip.Items[1].PerformClick();
             Assert.Equal(5, _task.DataScreenSetting[Common.GetDicKey(item, 1, 1)]);
@@ -216,7 +211,7 @@ namespace DORBETEC.Tests
             _task.DataScreenSetting[Common.GetDicKey(chItem, 0, 1)] = 6;
             DataGridView grid = _form.dataGridView1;
             grid.CurrentCell = grid[1, 0];
-            ContextMenuStrip menu = Field<ContextMenuStrip>(_form, "ChanelCopyContextMenu");
+            ContextMenuStrip menu = ProgramEnvironment.Field<ContextMenuStrip>(_form, "ChanelCopyContextMenu");
             foreach (int column in new[] { 1, 2 })
             {
                 System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(column, -1, false);
@@ -246,9 +241,9 @@ namespace DORBETEC.Tests
         [Fact]
         public void HostAndUsbChangeFlagClearWriteItems152And153()
         {
-            ToolStripMenuItem[] hostClear = Field<ToolStripMenuItem[]>(_form, "TSMHostClear");
-            ToolStripMenuItem[] hostNoClear = Field<ToolStripMenuItem[]>(_form, "TSMHostNoClear");
-            ToolStripMenuItem[] usbNoClear = Field<ToolStripMenuItem[]>(_form, "TSMUSBNoClear");
+            ToolStripMenuItem[] hostClear = ProgramEnvironment.Field<ToolStripMenuItem[]>(_form, "TSMHostClear");
+            ToolStripMenuItem[] hostNoClear = ProgramEnvironment.Field<ToolStripMenuItem[]>(_form, "TSMHostNoClear");
+            ToolStripMenuItem[] usbNoClear = ProgramEnvironment.Field<ToolStripMenuItem[]>(_form, "TSMUSBNoClear");
 
             hostNoClear[0].PerformClick();
             Assert.Contains("W " + Address(152, 0, 1) + " = 0001", Log);

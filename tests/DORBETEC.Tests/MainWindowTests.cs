@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DORBETEC.Properties;
 using Xunit;
@@ -30,34 +29,29 @@ namespace DORBETEC.Tests
             ProgramEnvironment.StopDevice();
         }
 
-        T Field<T>(string name)
-        {
-            return (T)typeof(formMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_form);
-        }
-
         [Fact]
         public void StartsWithTheTreeAndPageZero()
         {
-            TaskMgr task = Field<TaskMgr>("_task");
+            TaskMgr task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
             DataGridView grid = _form.dataGridView1;
 
             Assert.Same(_form, Application.OpenForms["formMain"]);
-            Assert.Null(Field<formOpening>("_openingDlg"));
+            Assert.Null(ProgramEnvironment.Field<formOpening>(_form, "_openingDlg"));
             Assert.Equal(ERDFs._QMCFile, task.RDFStat);
-            Assert.Equal(7, Field<TreeView>("treeView1").Nodes.Count);
+            Assert.Equal(7, ProgramEnvironment.Field<TreeView>(_form, "treeView1").Nodes.Count);
             Assert.Equal(0, task.SelectedNodeNo);
             Assert.Equal(task.GroupNodekmkNo[0], grid.RowCount);
             Assert.Equal(1 + 4 * task.OCK.VisibleCnt, grid.ColumnCount);
             Assert.Equal(Resources.formMain_kmk_000, grid[0, 0].Value);
             Assert.IsType<DataGridViewComboBoxCell>(grid[4, 6]);
-            Assert.False(Field<Panel>("pnlCommCondition").Visible);
+            Assert.False(ProgramEnvironment.Field<Panel>(_form, "pnlCommCondition").Visible);
         }
 
         [Fact]
         public void SelectingATreePageFillsTheGridWithItsItems()
         {
-            TaskMgr task = Field<TaskMgr>("_task");
-            TreeView tree = Field<TreeView>("treeView1");
+            TaskMgr task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
+            TreeView tree = ProgramEnvironment.Field<TreeView>(_form, "treeView1");
             DataGridView grid = _form.dataGridView1;
 
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
@@ -76,7 +70,7 @@ namespace DORBETEC.Tests
         [Fact]
         public void FileSaveThenFileLoadGivesBackTheSavedValues()
         {
-            TaskMgr task = Field<TaskMgr>("_task");
+            TaskMgr task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
             string key = Common.GetDicKey(9, 0, 1);
             var sources = new[] { task.DataRD, task.DataDefaut, task.DataCopy, task.DataRead, task.DataScreenSetting };
             string file = Path.Combine(task.SetDataDir, "MainWindowTests.dat");

@@ -29,7 +29,7 @@ namespace DORBETEC.Tests
             _log = ProgramEnvironment.StartDevice(deviceOptions);
             _form = new formMain();
             Run(_form.Show);
-            _task = Get<TaskMgr>(_form, "_task");
+            _task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
             // Its first ticks finish going online.
             ProgramEnvironment.PumpUntil(() => _task.OnlineStat == OnlineStatus._Online);
         }
@@ -46,20 +46,15 @@ namespace DORBETEC.Tests
             ProgramEnvironment.StopDevice();
         }
 
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         void GoOffline()
         {
-            Get<Button>(_form, "btnOnlineOffline").PerformClick();
+            ProgramEnvironment.Field<Button>(_form, "btnOnlineOffline").PerformClick();
             ProgramEnvironment.PumpUntil(() => _task.OnlineStat == OnlineStatus._Offline);
         }
 
         void Menu(string item)
         {
-            Get<ToolStripMenuItem>(_form, item).PerformClick();
+            ProgramEnvironment.Field<ToolStripMenuItem>(_form, item).PerformClick();
         }
 
         /// <summary>
@@ -83,8 +78,8 @@ namespace DORBETEC.Tests
                     {
                         if (f.IsHandleCreated && answered.Add(f))
                         {
-                            _boxes.Add(Get<string>(f, "msgbox_text"));
-                            f.BeginInvoke((Action)(() => Get<Button[]>(f, "buttons")[0].PerformClick()));
+                            _boxes.Add(ProgramEnvironment.Field<string>(f, "msgbox_text"));
+                            f.BeginInvoke((Action)(() => ProgramEnvironment.Field<Button[]>(f, "buttons")[0].PerformClick()));
                         }
                     }
                     else if (f != _form && f.Visible && drive != null && !driving)
@@ -120,7 +115,7 @@ namespace DORBETEC.Tests
             // of other runs.
             ProgramEnvironment.StartDevice();
             Run(() => Menu("communicationConditionAutoSearchSToolStripMenuItem"),
-                f => { if (f is formComAutoSearch) Get<Button>(f, "btnSearch").PerformClick(); });
+                f => { if (f is formComAutoSearch) ProgramEnvironment.Field<Button>(f, "btnSearch").PerformClick(); });
 
             Assert.Equal(new[] { Resources.msg152 }, _boxes);
             string xml = File.ReadAllText(_systemXml);
@@ -219,8 +214,8 @@ namespace DORBETEC.Tests
                 if (!started && System.Threading.Tasks.Task.Run(() => f.InvokeRequired).Result)
                 {
                     started = true;
-                    Get<Button>(f, "VerUpbtn").PerformClick();   // asks msg169, reads the image
-                    Get<Button>(f, "WriteBtn").PerformClick();
+                    ProgramEnvironment.Field<Button>(f, "VerUpbtn").PerformClick();   // asks msg169, reads the image
+                    ProgramEnvironment.Field<Button>(f, "WriteBtn").PerformClick();
                 }
                 else if (_boxes.Any(b => b.Contains(Resources.msg164)))
                 {
@@ -240,7 +235,7 @@ namespace DORBETEC.Tests
         {
             Start();
             Menu("sIFFunctionToolStripMenuItem");
-            formSIF sif = Get<formSIF>(_form, "_SIFSettingDlg");
+            formSIF sif = ProgramEnvironment.Field<formSIF>(_form, "_SIFSettingDlg");
             string key = Common.GetDicKey(154, 0, 1);
             short seeded = _task.DataRD[key];
             _task.DataRD[key] = (short)(seeded + 1);
@@ -248,18 +243,18 @@ namespace DORBETEC.Tests
             Run(() =>
             {
                 sif.btnRead.PerformClick();
-                ProgramEnvironment.PumpUntil(() => Get<object>(sif, "_readThread") == null);
+                ProgramEnvironment.PumpUntil(() => ProgramEnvironment.Field<object>(sif, "_readThread") == null);
             });
             Assert.Equal(seeded, _task.DataRD[key]);
             Assert.Equal((uint)seeded, sif.SIFData[0, 0]);
 
             sif.SIFData[0, 0] = 0x0155;
             sif.ComModuleCount = 3;
-            Get<TabControl>(sif, "tabControl1").SelectedIndex = 3;    // the PLC page has the write button
+            ProgramEnvironment.Field<TabControl>(sif, "tabControl1").SelectedIndex = 3;    // the PLC page has the write button
             Run(() =>
             {
                 sif.btnWrite.PerformClick();
-                ProgramEnvironment.PumpUntil(() => Get<object>(sif, "_writeThread") == null);
+                ProgramEnvironment.PumpUntil(() => ProgramEnvironment.Field<object>(sif, "_writeThread") == null);
             });
             string log = File.ReadAllText(_log);
             Assert.Contains("W " + _task.Com_Kmk[154].ToUpper() + " = 0155", log);
@@ -276,7 +271,7 @@ namespace DORBETEC.Tests
                 if (p == null) return;
                 p.btnOK.PerformClick();         // none stored yet: shows the new-password boxes
                 p.txtNewPassword1.Text = p.txtNewPassword2.Text = "qmc1";
-                Get<CheckBox>(p, "PasswordEnableCheckbox").Checked = false;
+                ProgramEnvironment.Field<CheckBox>(p, "PasswordEnableCheckbox").Checked = false;
                 p.btnOK.PerformClick();
             });
             Assert.Contains("<Password>" + API.HashPassword("qmc1") + "</Password>", File.ReadAllText(_systemXml));
@@ -331,12 +326,12 @@ namespace DORBETEC.Tests
         public void DeviceCountAndHubTypeCombosChangeTheColumnsAndTheType()
         {
             Start();
-            Get<ComboBox>(_form, "CbbNumber").SelectedIndex = 3;
+            ProgramEnvironment.Field<ComboBox>(_form, "CbbNumber").SelectedIndex = 3;
             Assert.Equal(4, _task.OCK.VisibleCnt);
             Assert.Equal(4, _task.SystemXML.Paramater.SetDeviceNo);
             Assert.Equal(1 + 4 * 4, _form.dataGridView1.ColumnCount);
 
-            Get<ComboBox>(_form, "CbbQMC1Type").SelectedIndex = 1;
+            ProgramEnvironment.Field<ComboBox>(_form, "CbbQMC1Type").SelectedIndex = 1;
             Assert.True(_task.QMC1MTTypeFlag);
             Assert.Equal("QMC1-MT", _task.SystemXML.Paramater.QMC1Type);
         }

@@ -30,6 +30,12 @@ namespace DORBETEC.Tests
         static readonly string DeviceDir = typeof(ProgramEnvironment).Assembly.GetCustomAttributes(typeof(AssemblyMetadataAttribute), false)
             .Cast<AssemblyMetadataAttribute>().First(a => a.Key == "DeviceDir").Value;
 
+        /// <summary>A field of one of the program's objects, by name, whatever its access.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
         /// <summary>Returns the fresh application data folder.</summary>
         public static string Prepare(bool withSystemXml = true)
         {
