@@ -462,6 +462,8 @@ namespace DORBETEC
         //収集スレッド開始処理(スレッドで定周期実行)
         public void ThreadRegularReadingStart()
         {
+            // At most one polling thread: the one that runs is ended first.
+            ThreadRegularReadingEnd();
             _threadRegularReading = new ThreadRegularReading(this);
             _threadRegularReading.ProcStart();
         }

@@ -746,9 +746,9 @@ using System.Windows.Forms;
                     // LeftOnlineクローズと同じ処理
                     if (this._task.QMCCom != null && this._task.ComPortOpen == true)
                     {
-                        // Menu path: when online, the port is closed; when offline, the port is
-                        // kept and regular reading is restarted.
-                        if (this._task.OnlineStat != OnlineStatus._Offline)
+                        // Menu path: when online, regular reading resumes on the open port; when
+                        // offline, the port is closed.
+                        if (this._task.OnlineStat == OnlineStatus._Offline)
                         {
                             this._task.QMCCom.PortClose();
                             this._task.ComPortOpen = false;
@@ -868,7 +868,7 @@ using System.Windows.Forms;
                 // LeftOnlineクローズと同じ処理
                 if (this._task.QMCCom != null && this._task.ComPortOpen == true)
                 {
-                    if (this._task.OnlineStat != OnlineStatus._Offline)
+                    if (this._task.OnlineStat == OnlineStatus._Offline)
                     {
                         this._task.QMCCom.PortClose();
                         this._task.ComPortOpen = false;

@@ -14,8 +14,8 @@ namespace DORBETEC.Tests
     /// </summary>
     public class JobTests : IDisposable
     {
-        readonly formMain _form;
-        readonly TaskMgr _task;
+        formMain _form;
+        TaskMgr _task;
         readonly string _log;
 
         public JobTests()
@@ -57,6 +57,12 @@ namespace DORBETEC.Tests
             return Enumerable.Range(0, _form.dataGridView1.RowCount).First(r => _task.GetComNoFromDatagridviewcell(0, r, 1) == item);
         }
 
+        static void Wait(double seconds)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            ProgramEnvironment.PumpUntil(() => DateTime.Now > until);
+        }
+
         void GoOffline()
         {
             Click(_form, "btnOnlineOffline_Click");
@@ -96,6 +102,25 @@ namespace DORBETEC.Tests
             Assert.True(_task.ComPortOpen);
             Assert.True(_form._trsDlg.Visible);
             Assert.False(_task.MainDispEnable);
+
+            // After an offline start ("Go online at start" unticked), Connect then offline leaves
+            // no request going to the device.
+            Click(_form._trsDlg, "btnEND_Click");
+            _task.SystemXML.Paramater.ValueRead = 1;
+            _form.Close();
+            _form.Dispose();
+            _form = new formMain();
+            _form.Show();
+            _task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
+            Assert.Equal(OnlineStatus._Offline, _task.OnlineStat);
+            Click(_form, "btnOnlineOffline_Click");
+            Click(_form._trsDlg, "btnConnect_Click");
+            ProgramEnvironment.PumpUntil(() => _task.OnlineStat == OnlineStatus._Online);
+            GoOffline();
+            Wait(1);
+            long length = Log.Length;
+            Wait(2);
+            Assert.Equal(length, Log.Length);
         }
 
         [Fact]
@@ -227,6 +252,12 @@ namespace DORBETEC.Tests
         [Fact]
         public void MonitoringBringsAChangedPVToTheGrid()
         {
+            // File > Upload while online: when it ends, regular reading resumes on the open port.
+            Click(_form, "uploadUToolStripMenuItem_Click");
+            ProgramEnvironment.PumpUntil(() => ProgramEnvironment.Field<ThreadRead>(_form._trsDlg, "_readThread") == null && !_form._trsDlg.Visible);
+            Assert.True(_task.ComPortOpen);
+            Assert.Equal(OnlineStatus._Online, _task.OnlineStat);
+
             // The device's PV of device 1, channel 1 changes.
             Assert.Equal(Ecst._OK, _task.Sendcomm.OneItemWrite(1, 100, 0, 1, 1, "0123", false));
             string key = Common.GetDicKey(100, 0, 1);
