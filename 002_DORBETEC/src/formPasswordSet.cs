@@ -59,7 +59,7 @@ namespace DORBETEC
         {
             // Passes when the typed password matches, when no password is stored, or when
             // protection is off.
-            if (API.HashPassword(this.txtNowPassword.Text) == this._szPassword || this._szPassword == "" || API.HashPassword("True") != this._szPasswordEnable)
+            if (API.HashPassword(this.txtNowPassword.Text) == this._szPassword || this._szPassword == "" || API.HashPassword("True") == this._szPasswordEnable)
             {
                 // The first accepted OK only reveals the new-password fields. The next OK commits.
                 if(this.txtNewPassword1.Visible == false)

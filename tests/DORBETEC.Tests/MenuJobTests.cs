@@ -276,6 +276,20 @@ namespace DORBETEC.Tests
             });
             Assert.Contains("<Password>" + API.HashPassword("qmc1") + "</Password>", File.ReadAllText(_systemXml));
 
+            // While it is in force, a wrong current password is refused and opens nothing.
+            bool opened = true;
+            Run(() => Menu("passwordRegistrationPToolStripMenuItem"), f =>
+            {
+                formPasswordSet p = f as formPasswordSet;
+                if (p == null) return;
+                p.txtNowPassword.Text = "nope";
+                p.btnOK.PerformClick();
+                opened = p.txtNewPassword1.Visible;
+                p.Close();
+            });
+            Assert.Equal(new[] { Resources.PasswordInput_msg003 }, _boxes);
+            Assert.False(opened);
+
             _form.Close();
             _form.Dispose();
             bool asked = false;
