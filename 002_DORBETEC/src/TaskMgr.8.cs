@@ -726,22 +726,41 @@ namespace DORBETEC
         /// <summary>
         /// Reads a file written by DatFileSaveProc into DataRead and makes that the data source
         /// (_ReadFile) of every device. Line 1 (the monitor version) is skipped; each later line is
-        /// "key,item name,device,channel,value". A line whose value is not a number (the save
-        /// writes none for a device in another state) leaves the value held for that key.
+        /// "key,item name,device,channel,value". As formSIF's loader, each key that the save
+        /// writes is taken from the file: a file that lacks one is refused (msg056) and nothing
+        /// changes. A value that is not a number (the save writes none for a device in another
+        /// state) leaves the value held for that key.
         /// </summary>
         public void DatFileLoadProc(string szFileName)
         {
             try
             {
                 string[] lines = File.ReadAllLines(szFileName);
+                Dictionary<string, string> dicData = new Dictionary<string, string>();
                 for (int i = 1; i < lines.Length; i++)
                 {
                     string[] split = lines[i].Split(',');
-                    short value;
-                    if (short.TryParse(split[split.Length - 1], out value))
+                    dicData[split[0]] = split[split.Length - 1];
+                }
+                Dictionary<string, short> values = new Dictionary<string, short>();
+                foreach (ComRWInf lstItem in GetItemList(EListType._OnlineRD, 0))
+                {
+                    for (UInt16 i = 0; i < 16; i++)
                     {
-                        DataRead[split[0]] = value;
+                        for (UInt16 j = 1; j <= 4; j++)
+                        {
+                            string szDictKey = Common.GetDicKey(lstItem.nCom, i, j);
+                            short value;
+                            if (short.TryParse(dicData[szDictKey], out value))
+                            {
+                                values[szDictKey] = value;
+                            }
+                        }
                     }
+                }
+                foreach (KeyValuePair<string, short> pair in values)
+                {
+                    DataRead[pair.Key] = pair.Value;
                 }
 
                 RDFStat = ERDFs._ReadFile;

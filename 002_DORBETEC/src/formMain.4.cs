@@ -831,9 +831,9 @@ namespace DORBETEC
             // Row -1 gives the header rectangle; a column that is scrolled out of view returns an
             // empty rectangle at X 0, and the selector is hidden in that case.
             CbbDev[i].Location = dataGridView1.GetCellDisplayRectangle(i * 4 + MyGlobal.INDEX_1, -1, true).Location;
-            // The selector spans four channel columns, measured from column 1's header width, so
-            // all channel columns must keep the same width.
-            CbbDev[i].Width = dataGridView1.Columns[MyGlobal.INDEX_1].HeaderCell.Size.Width * 4;
+            // The selector spans four channel columns, measured from column 1's width, so all
+            // channel columns must keep the same width.
+            CbbDev[i].Width = dataGridView1.Columns[MyGlobal.INDEX_1].Width * 4;
             if (CbbDev[i].Location.X == 0)
             {
                 CbbDev[i].Visible = false;
@@ -932,7 +932,7 @@ namespace DORBETEC
             dataGridView1.Controls.Add(CbbDev[0]);
             CbbDev[0].Location = dataGridView1.GetCellDisplayRectangle(MyGlobal.INDEX_1, -1, true)
                 .Location;
-            CbbDev[0].Width = dataGridView1.Columns[MyGlobal.INDEX_1].HeaderCell.Size.Width * 4;
+            CbbDev[0].Width = dataGridView1.Columns[MyGlobal.INDEX_1].Width * 4;
             CbbDev[0].Text = Properties.Resources.DeviceName + 1;
             CbbDev[0].SelectedIndex = int.Parse(_task.CmbSelectDeviceIndex[0]);
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DORBETEC.Properties;
 using Xunit;
@@ -76,6 +77,27 @@ namespace DORBETEC.Tests
             string file = Path.Combine(task.SetDataDir, "MainWindowTests.dat");
 
             foreach (var data in sources) data[key] = 123;
+
+            // A file that File save did not write is refused (msg056): values and status stay.
+            string wrong = Path.Combine(task.SetDataDir, "MainWindowTests.txt");
+            File.WriteAllLines(wrong, new[] { "text", key + ",item,device,CH1,7" });
+            string message = null;
+            Timer answer = new Timer { Interval = 300 };
+            answer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                message = ProgramEnvironment.Field<string>(box, "msgbox_text");
+                box.Close();
+            };
+            answer.Start();
+            task.DatFileLoadProc(wrong);
+            answer.Dispose();
+            Assert.Equal(Resources.msg056, message);
+            Assert.Equal(123, task.DataRead[key]);
+            Assert.Equal(ERDFs._QMCFile, task.RDFStat);
+            Assert.All(task.RDFStat_EachQTCDevice, s => Assert.Equal(ERDFs._QMCFile, s));
+
             task.DatFileSaveProc(file);
             foreach (var data in sources) data[key] = 0;
             task.DatFileLoadProc(file);
