@@ -109,6 +109,7 @@ namespace DORBETEC.Tests
             _task.SystemXML.Paramater.ValueRead = 1;
             _form.Close();
             _form.Dispose();
+            ProgramEnvironment.StartDevice("-v");   // logs every request
             _form = new formMain();
             _form.Show();
             _task = ProgramEnvironment.Field<TaskMgr>(_form, "_task");
@@ -116,6 +117,7 @@ namespace DORBETEC.Tests
             Click(_form, "btnOnlineOffline_Click");
             Click(_form._trsDlg, "btnConnect_Click");
             ProgramEnvironment.PumpUntil(() => _task.OnlineStat == OnlineStatus._Online);
+            Assert.Equal(OnlineStatus._Online, _task.OnlineStat);
             GoOffline();
             Wait(1);
             long length = Log.Length;
