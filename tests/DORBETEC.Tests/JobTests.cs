@@ -91,12 +91,13 @@ namespace DORBETEC.Tests
             _task.DataRD[key] = 77;
 
             Click(_form, "btnOnlineOffline_Click");
-            Assert.False(_task.ComPortOpen);
             Assert.Equal(ERDFs._ScreenSettingValue, _task.RDFStat);
             Assert.All(_task.RDFStat_EachQTCDevice, s => Assert.Equal(ERDFs._ScreenSettingValue, s));
             Assert.Equal(77, _task.DataScreenSetting[key]);
             ProgramEnvironment.PumpUntil(() => _task.OnlineStat == OnlineStatus._Offline);
             Assert.Equal(OnlineStatus._Offline, _task.OnlineStat);
+            // Checked once the polling thread has ended: until then its next request may reopen it.
+            Assert.False(_task.ComPortOpen);
 
             Click(_form, "btnOnlineOffline_Click");
             Assert.True(_task.ComPortOpen);
