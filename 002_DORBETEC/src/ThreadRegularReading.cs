@@ -101,6 +101,13 @@ namespace DORBETEC
                     System.Windows.Forms.Application.DoEvents();
 
                 }
+                // A request of the last step may have reopened the port that going offline had
+                // closed; it is closed here too, as after a read that the abort request interrupted.
+                if (_task.ComPortOpen == true && _task.QMCCom != null)
+                {
+                    _task.QMCCom.PortClose();
+                    _task.ComPortOpen = false;
+                }
             }
             catch (Exception ex)
             {
