@@ -367,6 +367,7 @@ namespace ClassLibraryResize {
                     }
                 }
             }
+            _form.ResumeLayout();
         }
 
         public static ControlPositionType CreateControlPos(Control ctrl) {
