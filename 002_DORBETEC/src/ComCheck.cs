@@ -712,6 +712,10 @@ namespace DORBETEC
                                         _task.QTCReloadFinishFlg = false;
                                     }
                                 }
+                                else
+                                {
+                                    _task.QTCReloadFinishFlg = false;
+                                }
 
                                 // Keeps the UI message pump running while this loop blocks the
                                 // calling thread.
