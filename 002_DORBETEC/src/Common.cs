@@ -836,19 +836,20 @@ namespace DORBETEC
         }
         /// <summary>
         /// Reverses DecToBin by reading the digits as bits, for example "110" gives 6;
-        /// Convert.ToInt32 limits input to 10 digits.
+        /// Convert.ToInt64 limits input to 19 digits.
         /// </summary>
         public static long BinToDec(string szValue)
         {
             long lRet = 0;
             int nRemainder;
-            int nCoef, nRet, nDigit;
-            nCoef = Convert.ToInt32(szValue);
+            long nCoef;
+            int nRet, nDigit;
+            nCoef = Convert.ToInt64(szValue);
             nRet = 1;
             nDigit = 1;
-            for (int nCount = nCoef; nCount > 0; nCount /= 10)
+            for (long nCount = nCoef; nCount > 0; nCount /= 10)
             {
-                nRemainder = nCount % 10;
+                nRemainder = (int)(nCount % 10);
                 if (nDigit == 1)
                     nRet = 1;
                 else
