@@ -882,9 +882,9 @@ namespace DORBETEC
 								this.dataGridView1.Rows.Add(add_row);
 							}
 
-							// Only the first four columns are locked, which means the name column
-							// plus port 0's channels. Cells of later ports keep their default.
-							for (int i = 0; i < 4; i++)
+							// All columns are locked, which means the name column plus every
+							// port's channels.
+							for (int i = 0; i < this.dataGridView1.Columns.Count; i++)
 							{
 								this.dataGridView1.Columns[i].ReadOnly = true;
 							}
