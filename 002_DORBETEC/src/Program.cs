@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.ComponentModel;
 using DORBETEC.Properties;
 
 namespace DORBETEC
@@ -25,7 +26,20 @@ namespace DORBETEC
                 {  // ID で比較
                     // Only a copy started from the same executable path blocks startup. Copies of
                     // other installations may run alongside. The comparison is case-sensitive.
-                    if (string.Compare(chk.MainModule.FileName, myProcess.MainModule.FileName) == 0)
+                    string chkFileName;
+                    try
+                    {
+                        chkFileName = chk.MainModule.FileName;
+                    }
+                    catch (Win32Exception)
+                    {
+                        continue;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        continue;
+                    }
+                    if (string.Compare(chkFileName, myProcess.MainModule.FileName) == 0)
                     {
                         string szMessage = Resources.msg013;
                         string szCaption = Resources.msg000;
