@@ -368,11 +368,11 @@ namespace DORBETEC
 							_rxbff.Replace(" ", "");
 							if ((_rxbff.Length >= 4) && (_rxbff.Substring(0, 2) == "FF"))
 							{
-								// The length byte is parsed as decimal, not hex, and must equal
+								// The length byte is parsed as hex and must equal
 								// the bytes received after the FF marker and the length byte.
 								// Example: "FF03AABBCC" is 5 bytes, 5 - 2 = 3, so the frame is
 								// complete.
-								nDataLen = Convert.ToInt32(_rxbff.Substring(2, 2));
+								nDataLen = Convert.ToInt32(_rxbff.Substring(2, 2), 16);
 								if ((nDataLen > 0) && (nDataLen == _rxbff.Length / 2 - 2))
 								{
 									BuffStat = (BuffStat | 2); //Bit1:受信完了
