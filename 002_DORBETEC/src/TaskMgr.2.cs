@@ -165,6 +165,7 @@ namespace DORBETEC
             catch (Exception ex)
             {
                 _ = ex.Message;
+                Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 // Only error number 8012 is recovered, by opening and closing the port once. Any
                 // other exception leaves ComPortHandle as it was.
                 if (Microsoft.VisualBasic.Information.Err().Number == 8012)  //例外発生
@@ -174,6 +175,7 @@ namespace DORBETEC
                     QMCCom.PortClose();
                     ComPortHandle = true;
                 }
+                Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
             }
         }
 
