@@ -1078,7 +1078,7 @@ namespace DORBETEC
 					{
 						for (int iLoop = 1; iLoop <= 2; iLoop++)
 						{
-							com.nCom = (byte)(222 + j);
+							com.nCom = (byte)(223 + j);
 							com.hundredsDigit = (byte)iLoop;
 							com.DataNo = 1;
 							com.TimeOut = 300;
