@@ -67,7 +67,7 @@ namespace DORBETEC
                     {
                         if (ps.Kind == PaperKind.A4)
                         {
-                            doc.PrinterSettings.DefaultPageSettings.PaperSize = ps;
+                            doc.DefaultPageSettings.PaperSize = ps;
                             break;
                         }
                     }
@@ -136,13 +136,20 @@ namespace DORBETEC
 
                     //印刷(今回印刷)イベントハンドル
                     doc.PrintPage += doc_PrintPage;
+                    // Each print run, the preview and a print started from it, starts from the chosen page with copy 1.
+                    int startPage = _pageNumber;
+                    doc.BeginPrint += (bs, bargs) =>
+                    {
+                        _pageNumber = startPage;
+                        _copyNumber = 1;
+                    };
                     //印刷プレビュー
                     using (PrintPreviewDialog ppd = new PrintPreviewDialog())
                     {
                         ppd.Document = doc;
                         ppd.StartPosition = FormStartPosition.CenterScreen;
-                        // The preview is sized to the given small size.
-                        ppd.Size = new Size(40, 60);
+                        // The preview is sized to the working area of the form's screen.
+                        ppd.Size = Screen.FromControl(o).WorkingArea.Size;
                         ppd.ShowIcon = false;
                         ppd.ShowDialog(o);
                     }
