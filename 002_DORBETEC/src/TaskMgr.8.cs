@@ -530,7 +530,7 @@ namespace DORBETEC
                     // The two characters from index 4 hold the completion code. "00" is OK, "0F"
                     // asks for a resend, "F0" is an error end, and anything else counts as no
                     // response.
-                    strTemp = szRecv.Substring(4, 2);
+                    strTemp = szRecv.Substring(4, Math.Min(2, szRecv.Length - 4));
                     switch (strTemp)
                     {
                         case "":
