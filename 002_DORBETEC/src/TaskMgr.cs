@@ -992,7 +992,7 @@ namespace DORBETEC
             {
                 int nRecordCount = 0;
                 //まず辞書を読む
-                TextFieldParser parser = new TextFieldParser("DadrQMC.dat");
+                TextFieldParser parser = new TextFieldParser(DatFilePath);
                 parser.Delimiters = new string[] { "," };
                 while (parser.EndOfData == false)
                 {
@@ -1031,10 +1031,10 @@ namespace DORBETEC
             if (System.IO.File.Exists(VersionDatFilePath))
             {
                 int nRecordCount = 0;
-                // The parser opens "VersionInforQMC1.dat" relative to the working directory, not
-                // VersionDatFilePath; only the first record is used (field 0 is the version number
-                // string, field 1 the hex file name), later rows are counted and ignored.
-                TextFieldParser parser = new TextFieldParser("VersionInforQMC1.dat");
+                // The parser opens VersionDatFilePath; only the first record is used (field 0 is
+                // the version number string, field 1 the hex file name), later rows are counted
+                // and ignored.
+                TextFieldParser parser = new TextFieldParser(VersionDatFilePath);
                 parser.Delimiters = new string[] { "," };
                 while (parser.EndOfData == false)
                 {
@@ -1058,9 +1058,9 @@ namespace DORBETEC
             if (System.IO.File.Exists(VersionDatFilePath_MT))
             {
                 int nRecordCount = 0;
-                // Same as the C5 file: opened relative to the working directory, first record
+                // Same as the C5 file: opened from VersionDatFilePath_MT, first record
                 // only, filling the _MT fields.
-                TextFieldParser parser = new TextFieldParser("VersionInforQMC1_MT.dat");
+                TextFieldParser parser = new TextFieldParser(VersionDatFilePath_MT);
                 parser.Delimiters = new string[] { "," };
                 while (parser.EndOfData == false)
                 {
