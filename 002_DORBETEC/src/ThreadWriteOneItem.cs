@@ -14,7 +14,7 @@ namespace DORBETEC
     {
         public event EventHandler OnComplete;
         Thread _thread;
-        bool _bAbort;
+        volatile bool _bAbort;
         public bool Abort { get { return _bAbort; } }
         public bool LoadingDisp { set { _bLoadingDisp = value; } }
 
@@ -75,6 +75,10 @@ namespace DORBETEC
             {
                 for (int i = 0; i < lstItems.Count; i++)
                 {
+                    if (_bAbort)
+                    {
+                        break;
+                    }
                     writeDeviceFlag = _writeAllDeviceFlg;
                     if (writeDeviceFlag == true)
                     {
