@@ -958,16 +958,17 @@ namespace DORBETEC
         #region Data deletion processing
         /// <summary>
         /// Sends the data-clear command to the connected device. It returns true when the response
-        /// is not a successful port operation, and returns false on success or when an exception is
-        /// thrown.
+        /// is not a successful port operation or when an exception is thrown, and returns false on
+        /// success.
         /// </summary>
         internal bool DataClear()
         {
             bool bRst = false;
+            int timout = 0;
+            bool timeoutRaised = false;
             try
             {
                 _task.ComPortOpen = false;
-                int timout;
                 int usingDevMkNo = _task.OCK.ConnectNo;
                 string dmy = "3695";
                 dmy = API.Right(dmy, 4);
@@ -984,6 +985,7 @@ namespace DORBETEC
                 // plus the device timeout for this single write and restored on both response
                 // paths.
                 _task.QMCCom.TimeOut = 20000 + _task.DeviceTimeout;//#1324
+                timeoutRaised = true;
                 Recvcomm = _task.Sendcomm.WriteDT(EquipmentAddress, DataNo, dmy, (short)InstrumentMessage._dataClear);
                 Ecst returnComm = _task.ComErrMk(usingDevMkNo, Recvcomm);
 
@@ -999,7 +1001,11 @@ namespace DORBETEC
             }
             catch (Exception)
             {
-                return bRst;
+                if (timeoutRaised)
+                {
+                    _task.QMCCom.TimeOut = timout;
+                }
+                return true;
             }
             return bRst;
         }
