@@ -154,6 +154,7 @@ namespace DORBETEC
 				{
 					// A click outside a channel header clears the copy source.
 					ChanelCopyColumnIndex = -1;
+					ChanelCopyContextMenu.Items[1].Enabled = false;
 				}
 			}
 		}
