@@ -349,8 +349,8 @@ namespace DORBETEC
 						}
 
 						// QTC1の特別フラグがTRUEなら初期化
-						if (_task.QTC1SpecFlg[i] == true){
-							_task.QTC1SpecFlg[i] = false;
+						if (_task.QTC1SpecFlg[j] == true){
+							_task.QTC1SpecFlg[j] = false;
 
 							switch (_task.SelectedNodeNo){
 								// Clearing the special flag changes only the selection page, which
@@ -469,7 +469,7 @@ namespace DORBETEC
                         else{
                             if (dataGridView1.Enabled == true){
                                 dataGridView1.Enabled = true;
-                                dataGridView1.ReadOnly = false;
+                                dataGridView1.ReadOnly = true;
                             }
                         }
                     }
