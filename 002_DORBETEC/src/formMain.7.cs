@@ -375,8 +375,12 @@ namespace DORBETEC
                 #endregion
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _task.MainDispEnable = true;
+                MessageBox.Show(ex.Message,
+                    Properties.Resources.msg000,
+                    MessageBoxButtons.OK);
             }
         }
 
