@@ -741,6 +741,8 @@ namespace DORBETEC
 					_trsDlg.download(true
 					                ,true
 				                    );
+				} else {
+					_task.MainDispEnable = true;
 				}
 			}
 		}
@@ -799,6 +801,8 @@ namespace DORBETEC
 					_trsDlg.download1item(Convert.ToInt32(tsmi.Tag)
 					                      ,true
 					                      ,true);
+				} else {
+					_task.MainDispEnable = true;
 				}
 			}
 		}
