@@ -1670,10 +1670,13 @@ namespace DORBETEC
 		//フォームのクローズ時
 		private void formOptionSet_FormClosing(Object eventSender, System.Windows.Forms.FormClosingEventArgs eventArgs)
 		{
-			//終了フラグをON
-			_bCancelFlag = true;
+			if (DialogResult != System.Windows.Forms.DialogResult.OK)
+			{
+				//終了フラグをON
+				_bCancelFlag = true;
 
-            DialogResult = System.Windows.Forms.DialogResult.Cancel;
+				DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			}
 		}
 		/// <summary>
 		/// Writes the screen selections to DataScreenSetting, DataRD and DataTemporary together, so
@@ -2012,7 +2015,9 @@ namespace DORBETEC
                 _nDevice = (ushort)cmbDeviceNo.SelectedIndex;
 
                 //選択デバイスのステータスで、画面再表示
+                FormLoadedFlg = false;
                 UpdateOptionDataToForm();
+                FormLoadedFlg = true;
             };
         }
 
@@ -2057,6 +2062,10 @@ namespace DORBETEC
 					make_inform();
 				}
 
+				if (!FormLoadedFlg)
+				{
+					return;
+				}
 				for (short i = 1; i <= 2; i++)
 				{
 					// After switching to the 2-channel model, values above 2 under keys 60 and 86
