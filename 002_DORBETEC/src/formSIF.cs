@@ -51,6 +51,7 @@ namespace DORBETEC
         private uint[] SetRemainTen = new uint[16];
         private int[] MonitorSelectedTen = new int[16];
         private int[] SetSelectedTen = new int[16];
+        private int[] SetFilledTen = new int[16];
         private uint[,] MonitorSelectedTenIndex = new uint[16, MonitorMaxTen];
         private uint[,] SetSelectedTenIndex = new uint[16, SetMaxTen];
 
@@ -910,7 +911,7 @@ namespace DORBETEC
                 dgv[2, i + 10].Value = rm.GetString(string.Format("FormSIF_M_" + MonitorSelectedTenIndex[SelectModuleNodeNo, i].ToString("00")));
             }
 
-            for (short i = 0; i < SetSelectedTen[SelectModuleNodeNo]; i++)
+            for (short i = 0; i < SetFilledTen[SelectModuleNodeNo]; i++)
             {
                 row = new DataGridViewRow();
                 dgv.Rows.Add(row);
@@ -2096,6 +2097,7 @@ namespace DORBETEC
                     dgv[1, i].Value = "";
                 }
             }
+            SetFilledTen[SelectModuleNodeNo] = (int)index;
         }
 
         /// <summary>
