@@ -930,6 +930,7 @@ using System.Windows.Forms;
             } else if (this._readThread != null)
             {
                 this._readThread.OnComplete -= new System.EventHandler(this._readThread_OnComplete);
+                this._readThread.OnComplete -= new System.EventHandler(this._intreadThread_OnComplete);
                 this._readThread.ReadAbort();
                 // For a stopped read, the sub screen is still asked to refresh, because partial
                 // data may have arrived.
@@ -1011,6 +1012,7 @@ using System.Windows.Forms;
             if (this._readThread != null)
             {
                 this._readThread.OnComplete -= new System.EventHandler(this._readThread_OnComplete);
+                this._readThread.OnComplete -= new System.EventHandler(this._intreadThread_OnComplete);
                 this._readThread.ReadAbort();
                 this._readThread = null;
             }
@@ -1096,6 +1098,7 @@ using System.Windows.Forms;
             if (this._readThread != null)
             {
                 this._readThread.OnComplete -= new System.EventHandler(this._readThread_OnComplete);
+                this._readThread.OnComplete -= new System.EventHandler(this._intreadThread_OnComplete);
                 this._readThread.ReadAbort();
                 this._readThread = null;
             }
