@@ -90,12 +90,14 @@ namespace DORBETEC
 			catch (Exception exception)
 			{
 				string message = exception.Message;
+				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
 				// On VB error 8012 the port is opened and closed once more.
 				if ((Information.Err().Number == 8012))
 				{
 					PortOpen();
 					PortClose();
 				}
+				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 			}
 		}
 		public string Port
