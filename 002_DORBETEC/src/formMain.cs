@@ -632,6 +632,10 @@ namespace DORBETEC
                         cmbCommPort.Items.Add("COM1");
                     }
                 }
+                else
+                {
+                    ckbAllPort_CheckedChanged(ckbAllPort, EventArgs.Empty);
+                }
 
             }
             catch (Exception ex)
