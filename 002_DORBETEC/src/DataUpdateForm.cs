@@ -1170,12 +1170,13 @@ namespace DORBETEC
         /// </summary>
         private Err SubDataClear()
         {
+            int stock_Timeout = 0;
+            bool timeoutRaised = false;
             try
             {
                 _task.ComPortOpen = false;
 
                 int PortNo = _task.OCK.ConnectNo;
-                int stock_Timeout;
                 string edNo;
                 string KmkStr = "3695";
                 KmkStr = API.Right(KmkStr, 4);
@@ -1192,6 +1193,7 @@ namespace DORBETEC
                 // Data clear takes long, so the timeout is raised to 20 s plus the device timeout.
                 // It is set back on both the success path and the error path below.
                 _task.QMCCom.TimeOut = 20000 + _task.DeviceTimeout;
+                timeoutRaised = true;
 
                 edNo = _task.Sendcomm.WriteDT(strPortNo, blNo, KmkStr, 3);
 
@@ -1212,6 +1214,10 @@ namespace DORBETEC
             }
             catch (Exception)
             {
+                if (timeoutRaised)
+                {
+                    _task.QMCCom.TimeOut = stock_Timeout;
+                }
                 return Err.No_Response;
             }
 
