@@ -26,6 +26,11 @@ namespace DORBETEC.Tests
             Assert.Equal(new Rectangle(40, 15, 400, 150), box.Bounds);
             Assert.Equal(new Rectangle(20, 30, 200, 45), button.Bounds);
             Assert.Equal(15, (int)button.Font.Size);
+
+            // Layout runs again once the resize is done: a docked control added now fills the host.
+            var fill = new Panel { Dock = DockStyle.Fill };
+            host.Controls.Add(fill);
+            Assert.Equal(host.ClientSize, fill.Size);
         }
 
         [Fact]

@@ -14,8 +14,8 @@ namespace DORBETEC.Tests
         [Fact]
         public void CreateDictionaryReadsShippedFiles()
         {
-            // The program runs with its working directory at the exe folder and parses the bare
-            // file names there; the data files sit in this output folder too.
+            // The program runs with its working directory at the exe folder; the data files sit
+            // in this output folder too.
             string exeDir = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = exeDir;
             // Mono takes SpecialFolder.ApplicationData from XDG_CONFIG_HOME.
@@ -45,6 +45,16 @@ namespace DORBETEC.Tests
             Assert.True(new FileInfo(Path.Combine(exeDir, Common.VersionFolder_MT, task.UpdateVerNoStr_MT, task.UpdateVerHexFile_MT)).Length > 0);
             Assert.True(Directory.Exists(Path.Combine(userVerDir, Common.VersionFolder, task.UpdateVerNoStr)));
             Assert.True(Directory.Exists(Path.Combine(userVerDir, Common.VersionFolder_MT, task.UpdateVerNoStr_MT)));
+
+            // Started from another folder (a shortcut's working folder), it reads the same per-user
+            // copies.
+            Environment.CurrentDirectory = appData;
+            TaskMgr elsewhere = new TaskMgr();
+            elsewhere.CreateDictionary();
+            Environment.CurrentDirectory = exeDir;
+            Assert.Equal(task.Com_Kmk, elsewhere.Com_Kmk);
+            Assert.Equal(task.UpdateVerHexFile, elsewhere.UpdateVerHexFile);
+            Assert.Equal(task.UpdateVerHexFile_MT, elsewhere.UpdateVerHexFile_MT);
         }
     }
 }

@@ -156,6 +156,16 @@ namespace DORBETEC.Tests
 
             Assert.Contains("W " + Address(8, 1, 3) + " = 0155", Log);
             Assert.Equal(0x0155, _task.DataRD[Common.GetDicKey(8, 1, 3)]);
+
+            // Device 2 made a 2-channel unit (its option word and its model setting): its own
+            // Download item writes the 2-channel list, items 223 and 224 on both channels.
+            Assert.Equal(Ecst._OK, _task.Sendcomm.OneItemWrite(1, 0, 1, 3, 1, "0000", false));
+            _task.QTC1CH4Flg[1] = false;
+            int start = Log.Length;
+            ProgramEnvironment.Field<ToolStripMenuItem[]>(_form, "TSMDownload")[1].PerformClick();
+            ProgramEnvironment.PumpUntil(() => ProgramEnvironment.Field<ThreadWrite>(_form._trsDlg, "_writeThread") == null && !_form._trsDlg.Visible);
+            Assert.Contains("W " + Address(223, 1, 2) + " = ", Log.Substring(start));
+            Assert.Contains("W " + Address(224, 1, 2) + " = ", Log.Substring(start));
         }
 
         [Fact]

@@ -66,6 +66,14 @@ namespace DORBETEC.Tests
                 string text = Resources.ResourceManager.GetString("Select_Main_OutOnOff_" + task.DataRD[Common.GetDicKey(com, task.OCK.Connectdevice[0], ch)].ToString("00"));
                 Assert.Equal(text, grid[ch, 0].Value);
             }
+
+            // The status monitor page takes input in none of its columns, offline too.
+            ProgramEnvironment.Field<Button>(_form, "btnOnlineOffline").PerformClick();
+            ProgramEnvironment.PumpUntil(() => task.OnlineStat == OnlineStatus._Offline);
+            System.Collections.Generic.IEnumerable<TreeNode> all(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(all(n.Nodes)));
+            tree.SelectedNode = all(tree.Nodes).First(n => n.FullPath == _form.NodeNamesFullPathText[10]);
+            Assert.Equal(10, task.SelectedNodeNo);
+            Assert.All(grid.Columns.Cast<DataGridViewColumn>(), c => Assert.True(c.ReadOnly, c.Name));
         }
 
         [Fact]

@@ -166,6 +166,15 @@ namespace DORBETEC.Tests
             Assert.Equal(2, _task.DataScreenSetting[Common.GetDicKey(135, 0, 1)]);
             Assert.Equal(1, _task.DataScreenSetting[Common.GetDicKey(138, 0, 1)]);
             Assert.Equal(1, _task.CommunnicationFlag[0].IntData);
+
+            // Opened again for the now 2-channel device and left with Exit, it changes no value.
+            string key = Common.GetDicKey(60, 0, 1);
+            _task.DataScreenSetting[key] = 3;
+            Run(() => Menu("modelChangeOToolStripMenuItem"), f =>
+            {
+                if (f is formOptionSet) ProgramEnvironment.Field<Button>(f, "BtnExit").PerformClick();
+            });
+            Assert.Equal(3, _task.DataScreenSetting[key]);
         }
 
         [Fact]
