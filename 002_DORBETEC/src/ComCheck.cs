@@ -304,9 +304,8 @@ namespace DORBETEC
                 {
                     backValue = _task.QMCCom.RWcomm(szAddr, szSub, szCmd, szItem, szData, sRtry, szDtnum, szBnum);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
 
                     // 通信エラーチェック
                     this.CommErrorShow();
@@ -378,9 +377,8 @@ namespace DORBETEC
                 // port lock of whatever ComCheck the task holds.
                 stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string text = e.Message;
                 // 通信エラーチェック
                 this.CommErrorShow();
             }
@@ -611,9 +609,8 @@ namespace DORBETEC
                 szData = szData.ToUpper();
                 stCom_RData = _task.Sendcomm.WriteDT(seCom_Adrs, stCom_Kmk, szData, stCom_Datanum, stCom_Bynum);
             }
-            catch (Exception a)
+            catch (Exception)
             {
-                string text = a.Message;
                 this.CommErrorShow();
 
                 // タイミング
@@ -643,9 +640,8 @@ namespace DORBETEC
                     {
                         stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum);
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        string text = e.Message;
                         // 通信エラーチェック
                         this.CommErrorShow();
                     }
@@ -1171,9 +1167,8 @@ namespace DORBETEC
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string text = e.Message;
             }
 
             return rt;
@@ -1213,9 +1208,8 @@ namespace DORBETEC
                 {
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -1315,9 +1309,8 @@ namespace DORBETEC
                         {
                             stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                         }
-                        catch (Exception e)
+                        catch (Exception)
                         {
-                            string text = e.Message;
                             // 通信エラーチェック
                             this.CommErrorShow();
 
@@ -1403,9 +1396,8 @@ namespace DORBETEC
                         {
                             stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                         }
-                        catch (Exception e)
+                        catch (Exception)
                         {
-                            string text = e.Message;
                             // 通信エラーチェック
                             this.CommErrorShow();
 
@@ -1491,9 +1483,8 @@ namespace DORBETEC
                 {
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -1573,9 +1564,8 @@ namespace DORBETEC
                         {
                             stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                         }
-                        catch (Exception e)
+                        catch (Exception)
                         {
-                            string text = e.Message;
                             // 通信エラーチェック
                             this.CommErrorShow();
 
@@ -1692,9 +1682,8 @@ namespace DORBETEC
                 {
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -1758,9 +1747,8 @@ namespace DORBETEC
                     // one default-count read is made.
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -1849,9 +1837,8 @@ namespace DORBETEC
                 {
                     backValue = _task.DataUpdateCom.RWComm(Header, ByteNo, szAddr, szData, szOther, szSum, sRtry);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
 
                     _task.ComUpdate_ComPortOpen = false;
                     return string.Empty;
@@ -1894,9 +1881,8 @@ namespace DORBETEC
                 {
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -1961,9 +1947,8 @@ namespace DORBETEC
                     // word count is used.
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, 1);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -2032,9 +2017,8 @@ namespace DORBETEC
                 {
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 
@@ -2096,9 +2080,8 @@ namespace DORBETEC
                 {
                     stCom_RData = _task.Sendcomm.ReadDT(seCom_Adrs, stCom_Kmk, stCom_Datanum, 3);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string text = e.Message;
                     // 通信エラーチェック
                     this.CommErrorShow();
 

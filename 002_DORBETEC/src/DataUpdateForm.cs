@@ -1087,9 +1087,8 @@ namespace DORBETEC
                     RTData = RTData.ToUpper();
                     edNo = _task.Sendcomm.WriteDT(PortNoStr, blNo, RTData, 1);  // 1=単一
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string str1 = ex.Message;
                     _task.Sendcomm.CommErrorShow();
                     return Err.Reset_Disable;
                 }
@@ -1268,9 +1267,8 @@ namespace DORBETEC
                     PrsNo_Hex = PrsNo_Hex.ToUpper();
                     edNo = _task.Sendcomm.WriteDT(strPortNo, blNo, PrsNo_Hex, 1);   // 1=単一
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string str1 = ex.Message;
                     _task.Sendcomm.CommErrorShow();
                     return Err.Error;
                 }
@@ -1358,9 +1356,8 @@ namespace DORBETEC
                     DevPrsNo = DevPrsNo.ToUpper();
                     recv = _task.Sendcomm.DataUpdateSendDT(wbcmd, wecmd, wbrestime, DevPrsNo, wbdno, wbdata, retry_no, "", "");
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string str1 = ex.Message;
                     _task.Sendcomm.CommErrorShow();
                     return Err.No_Response;
                 }
@@ -1515,7 +1512,6 @@ namespace DORBETEC
                     }
                     catch (Exception ex)
                     {
-                        string str1 = ex.Message;
                         Console.WriteLine(ex.Message);
                         _task.ComUpdate_ComPortOpen = false;
 
@@ -1569,9 +1565,8 @@ namespace DORBETEC
                     wbrestimeTemp = wbrestimeTemp.ToUpper();
                     RecDT = _task.Sendcomm.DataUpdateSendDT(jyobiCode, wecmd, wbrestime, wbrestimeTemp, wbdno, wrdata, 1, "", "");
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string str1 = ex.Message;
                     _task.Sendcomm.CommErrorShow();
                     return Err.No_Response;
                 }

@@ -89,7 +89,6 @@ namespace DORBETEC
 			}
 			catch (Exception exception)
 			{
-				string message = exception.Message;
 				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exception);
 				// On VB error 8012 the port is opened and closed once more.
 				if ((Information.Err().Number == 8012))
@@ -200,9 +199,8 @@ namespace DORBETEC
 				return true;
 
 			}
-			catch (Exception exception)
+			catch (Exception)
 			{
-				string message = exception.Message;
 				// Open failures, such as a busy or missing port, give false instead of an
 				// exception.
 				return false;
@@ -288,9 +286,8 @@ namespace DORBETEC
 				// Right("00"+...) pads single-digit results to two characters.
 				return (API.Right("00" + ((~(nData - 1) & 0xff).ToString("X")), 2));
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string message = ex.Message;
 				return "";
 			}
 		}
@@ -384,9 +381,8 @@ namespace DORBETEC
 					}
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string message = ex.Message;
 				return "";
 			}
 			sw.Stop();
@@ -464,9 +460,8 @@ namespace DORBETEC
 				}
 				strStatus = _strReci;
 			}
-			catch (Exception exception)
+			catch (Exception)
 			{
-				string message = exception.Message;
 				strStatus = "";
 			}
 			return strStatus;

@@ -164,7 +164,6 @@ namespace DORBETEC
             }
             catch (Exception ex)
             {
-                _ = ex.Message;
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 // Only error number 8012 is recovered, by opening and closing the port once. Any
                 // other exception leaves ComPortHandle as it was.

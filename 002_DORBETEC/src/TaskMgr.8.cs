@@ -710,11 +710,10 @@ namespace DORBETEC
                 // file is overwritten.
                 File.WriteAllLines(szFileName, SaveList.ToArray(), Encoding.UTF8);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure, including a missing key, shows one generic error and writes
                 // nothing. The file is written only after every line is built.
-                string szErrMsg = ex.Message;
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.msg055, Properties.Resources.msg000,
                                 System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error);
@@ -778,9 +777,8 @@ namespace DORBETEC
                 DispUpdateReq_CH2or4_TorD = true;
                 DispUpdateReq_C5orMT = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string szErrMsg = ex.Message;
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.msg056, Properties.Resources.msg000,
                                 System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error);

@@ -174,9 +174,8 @@ namespace DORBETEC
                         receive = _task.Sendcomm.ReadDT(equipmentNo, commNo, HexNoOfWords, 2);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string msg = ex.Message;
                     _task.Sendcomm.CommErrorShow(); return;
                 }
 
@@ -301,9 +300,8 @@ namespace DORBETEC
                             receive = _task.Sendcomm.ReadDT(equipmentNo, commNo, HexNoOfWords, 2);
 
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string msg = ex.Message;
                             _task.Sendcomm.CommErrorShow(); return;
                         }
 
@@ -386,9 +384,8 @@ namespace DORBETEC
                             receive = _task.Sendcomm.ReadDT(equipmentNo, commNo, HexNoOfWords, 2);
 
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string msg = ex.Message;
                             _task.Sendcomm.CommErrorShow(); return;
                         }
 
@@ -463,9 +460,8 @@ namespace DORBETEC
                             receive = _task.Sendcomm.ReadDT(equipmentNo, commNo, HexNoOfWords, 2);
 
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string msg = ex.Message;
                             _task.Sendcomm.CommErrorShow(); return;
                         }
 
@@ -578,9 +574,8 @@ namespace DORBETEC
                     _task.ComPortOpen = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
                 _task.Sendcomm.CommErrorShow();
                 if (_bAbort == true && _task.ComPortOpen == true && _task.QMCCom != null)
                 {

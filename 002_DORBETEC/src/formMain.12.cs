@@ -795,9 +795,8 @@ namespace DORBETEC
                     }
                 }
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
-                string strMessage = Ex.Message;
             }
         }
 

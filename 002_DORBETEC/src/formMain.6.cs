@@ -870,8 +870,7 @@ namespace DORBETEC
 
 				btnOnlineOffline.BackColor = StatusViewColor;
 			}
-            catch (Exception ex){
-				string Message = ex.Message;
+            catch (Exception){
 			}
         }
 
@@ -950,8 +949,7 @@ namespace DORBETEC
 
 
             }
-            catch (Exception ex){
-				string Message = ex.Message;
+            catch (Exception){
             }
 		}
     }

@@ -1060,9 +1060,8 @@ namespace DORBETEC
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string szMessage = ex.Message;
             }
         }
 
@@ -1488,9 +1487,8 @@ namespace DORBETEC
                 UpdateSelectFromSIFData();
                 ReloadAllData();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string szMessage = ex.Message;
                 MessageBox.Show(DORBETEC.Properties.Resources.msg056, DORBETEC.Properties.Resources.msg000,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -1622,9 +1620,8 @@ namespace DORBETEC
                 UpdateAddressForSet(dataGridView_Set);                  //設定項目
                 CreateDataDgvPLC(dataGridView_PLC);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string szMessage = ex.Message;
             }
         }
 
@@ -1691,9 +1688,8 @@ namespace DORBETEC
                 System.IO.File.WriteAllLines(szFileName, texts.ToArray(), Encoding.UTF8);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string szMessage = ex.Message;
                 MessageBox.Show(DORBETEC.Properties.Resources.msg055, DORBETEC.Properties.Resources.msg000,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
