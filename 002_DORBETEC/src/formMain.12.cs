@@ -13,7 +13,7 @@ namespace DORBETEC
 {
     public partial class formMain : Form
     {
-        #region  '#1255 2023.09.09  メッセージ対応修正(入力不可セル設定)
+        #region  2023.09.09  メッセージ対応修正(入力不可セル設定)
 
         /// <summary>
         /// Sets read-only state and colours for one module's four channel columns in the option
@@ -261,9 +261,9 @@ namespace DORBETEC
             #endregion
         }
         #endregion
-        #region #1255 Related to new spec message  Add QTC1-MT
+        #region Related to new spec message  Add QTC1-MT
         /// <summary>
-        /// #1255 2023.09.09  メッセージ対応修正(入力不可セル設定)
+        /// 2023.09.09  メッセージ対応修正(入力不可セル設定)
         /// </summary>
         /// <param name="IndexNo"></param>
         private void CheckCellEnableForConnectDeviceWhenOnline_QTCProAbout(short IndexNo, int ndevice)
@@ -463,9 +463,9 @@ namespace DORBETEC
         }
         #endregion
 
-        #region // #1255 新仕様対応 Add QTC1-MT
+        #region // 新仕様対応 Add QTC1-MT
         /// <summary>
-        /// #1255 2023.09.09  メッセージ対応修正(入力不可セル設定)
+        /// 2023.09.09  メッセージ対応修正(入力不可セル設定)
         /// </summary>
         /// <param name="IndexNo"></param>
         private void CheckCellEnableForConnectDeviceWhenOnline_MonitorGroup(short IndexNo, int ndevice)
@@ -480,7 +480,7 @@ namespace DORBETEC
             if (_task.OnlineStat == OnlineStatus._Online)
 
             {
-                #region //#1255 Online check
+                #region //Online check
                 //Online
                 if (_task.DataConnect[ndevice])
                 {
@@ -588,7 +588,7 @@ namespace DORBETEC
 
             else
             {
-                #region //#1255 Edit during online
+                #region //Edit during online
                 //QTC1-MT
                 if (_task.QTC1CH4Flg[ndevice])
                 {
@@ -666,7 +666,6 @@ namespace DORBETEC
             }
         }
         #endregion
-        //#1297
         private void CbbNumber_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             // The flag keeps this handler from acting while the combo box is being filled during
@@ -676,7 +675,7 @@ namespace DORBETEC
                 // SelectedIndex is zero-based, while the stored device number and the visible
                 // count are one-based. For example, index 2 gives 3.
                 _task.SystemXML.Paramater.SetDeviceNo = CbbNumber.SelectedIndex + 1;
-                //#1265 QTC1-MT
+                //QTC1-MT
                 DataRDTypeUpdate();
                 _task.OCK.VisibleCnt = CbbNumber.SelectedIndex + 1;
                 ReturnToDataRD();
@@ -703,13 +702,13 @@ namespace DORBETEC
             // ValueRead uses inverted values: 0 means start online (box checked) and 1 means start
             // offline. A checked box with 1, or an unchecked box with 0, therefore counts as a
             // change.
-            if ((ckbStartOnline.Checked == true) && (_task.SystemXML.Paramater.ValueRead == 1)) pChg = true;//#1261 Default communication condition by XML is FALSE online
-            else if ((ckbStartOnline.Checked == false) && (_task.SystemXML.Paramater.ValueRead == 0)) pChg = true;//#1261 ＸＭＬファイルによるチェック状態が有効状態ならチェック状態が無効ならば
-            if (ckbAllPort.Checked != _task.SystemXML.Paramater.AllPortCheck) pChg = true;//#1265
+            if ((ckbStartOnline.Checked == true) && (_task.SystemXML.Paramater.ValueRead == 1)) pChg = true;//Default communication condition by XML is FALSE online
+            else if ((ckbStartOnline.Checked == false) && (_task.SystemXML.Paramater.ValueRead == 0)) pChg = true;//ＸＭＬファイルによるチェック状態が有効状態ならチェック状態が無効ならば
+            if (ckbAllPort.Checked != _task.SystemXML.Paramater.AllPortCheck) pChg = true;
             // Combo index 0 is QMC1-Cx and index 1 is QMC1-MT. A stored type that does not match
             // the selected index counts as a change.
-            if (_task.SystemXML.Paramater.QMC1Type == "QMC1-MT" && CbbQMC1Type.SelectedIndex == 0) pChg = true;//#1265
-            else if (_task.SystemXML.Paramater.QMC1Type == "QMC1-Cx" && CbbQMC1Type.SelectedIndex == 1) pChg = true;//#1265
+            if (_task.SystemXML.Paramater.QMC1Type == "QMC1-MT" && CbbQMC1Type.SelectedIndex == 0) pChg = true;
+            else if (_task.SystemXML.Paramater.QMC1Type == "QMC1-Cx" && CbbQMC1Type.SelectedIndex == 1) pChg = true;
 
             if (pChg == true)
             {
@@ -721,26 +720,25 @@ namespace DORBETEC
                 _task.SystemXML.Paramater.CommStopbit = cmbCommStopbit.Text;
                 // Written inverted to match the comparison above: checked gives 0, unchecked gives
                 // 1.
-                if (ckbStartOnline.Checked == true)//#1261
+                if (ckbStartOnline.Checked == true)
                 {
-                    _task.SystemXML.Paramater.ValueRead = 0;//#1261 Default communication condition by XML is FALSE online
+                    _task.SystemXML.Paramater.ValueRead = 0;//Default communication condition by XML is FALSE online
                 }
                 else
                 {
-                    _task.SystemXML.Paramater.ValueRead = 1;//#1261 Default communication condition by XML is TRUE offline
+                    _task.SystemXML.Paramater.ValueRead = 1;//Default communication condition by XML is TRUE offline
                 }
-                _task.SystemXML.Paramater.AllPortCheck = ckbAllPort.Checked;//#1265 チェックボックス 使用ポートをすべて表示をすべて
-                //#1297
+                _task.SystemXML.Paramater.AllPortCheck = ckbAllPort.Checked;//チェックボックス 使用ポートをすべて表示をすべて
                 _task.SystemXML.Paramater.SetDeviceNo = CbbNumber.SelectedIndex + 1;
                 // Same index mapping as the comparison: 0 gives QMC1-Cx, any other index gives
                 // QMC1-MT.
                 if (CbbQMC1Type.SelectedIndex == 0)
                 {
-                    _task.SystemXML.Paramater.QMC1Type = "QMC1-Cx";//#1265
+                    _task.SystemXML.Paramater.QMC1Type = "QMC1-Cx";
                 }
                 else
                 {
-                    _task.SystemXML.Paramater.QMC1Type = "QMC1-MT";//#1265
+                    _task.SystemXML.Paramater.QMC1Type = "QMC1-MT";
                 }
                 // The XML is written first, then copied into the device communication settings,
                 // before the protocol and port parameters are loaded from them.
@@ -769,7 +767,7 @@ namespace DORBETEC
             ret = f.ShowDialog(this);
         }
 
-        #region  #1131 USB通信中に一定時間下記場合にOfflineへの移行処理の追加
+        #region  USB通信中に一定時間下記場合にOfflineへの移行処理の追加
         /// <summary>
         /// Counts ticks while a USB link is online. When the count reaches 60,
         /// the next tick drops the link, resets the counter and shows a message. Counting from 0,
@@ -802,13 +800,13 @@ namespace DORBETEC
 
 
         /// <summary>
-        /// #1131 USBオンラインからオフライン変更
+        /// USBオンラインからオフライン変更
         /// </summary>
         private void USBOnlineChangeToOffline()
         {
             // The status is set first, so the timer and other handlers stop treating the link as
             // active before the port closes.
-            _task.OnlineStat = OnlineStatus._OnlinetoOfflineDuring; //#1270 QTC1-MT
+            _task.OnlineStat = OnlineStatus._OnlinetoOfflineDuring; //QTC1-MT
             // The port is closed only when it exists and is marked open, and the flag is cleared
             // so a later close is not attempted twice.
             if (_task.QMCCom != null && _task.ComPortOpen == true)
@@ -865,7 +863,6 @@ namespace DORBETEC
                 // of the 16 device slots.
                 _task.RDFStat = ERDFs._ScreenSettingValue;
 
-                //#1270
                 for (ushort cnnct = 0; cnnct < 16; cnnct++)
                 {
                     _task.RDFStat_EachQTCDevice[cnnct] = ERDFs._ScreenSettingValue;
@@ -928,13 +925,13 @@ namespace DORBETEC
             int nRes = _task.Sendcomm.ConnectChk(999, false);
             switch (nRes)
             {
-                case (int)ConnectCheckResult.ConnectCheckResult_DataError://#1276 d-communication skip
+                case (int)ConnectCheckResult.ConnectCheckResult_DataError://d-communication skip
                     MessageBox.Show(Properties.Resources.msg043, Properties.Resources.msg000, MessageBoxButtons.OK);
                     return;
                 // When the device reports no data, the port is closed so the link ends up offline.
-                case (int)ConnectCheckResult.ConnectCheckResult_NoData://#1277 d-Change the USB-Offline after full device delete
+                case (int)ConnectCheckResult.ConnectCheckResult_NoData://d-Change the USB-Offline after full device delete
                     MessageBox.Show(Properties.Resources.msg160, Properties.Resources.msg000, MessageBoxButtons.OK);
-                    if (_task.QMCCom != null && _task.ComPortOpen == true)//#1277
+                    if (_task.QMCCom != null && _task.ComPortOpen == true)
                     {
                         _task.QMCCom.PortClose();
                         _task.ComPortOpen = false;
@@ -977,13 +974,13 @@ namespace DORBETEC
                 _task.ComPortOpen = false;
                 EquipmentAddress = _task.GetEqAddr(_task.OCK.ConnectNo);
                 // The equipment address is upper-cased before it goes into the command.
-                EquipmentAddress = EquipmentAddress.ToUpper();//#1206
+                EquipmentAddress = EquipmentAddress.ToUpper();
 
                 timout = _task.QMCCom.TimeOut;
                 // Clearing takes longer than a normal exchange, so the timeout is raised to 20000
                 // plus the device timeout for this single write and restored on both response
                 // paths.
-                _task.QMCCom.TimeOut = 20000 + _task.DeviceTimeout;//#1324
+                _task.QMCCom.TimeOut = 20000 + _task.DeviceTimeout;
                 timeoutRaised = true;
                 Recvcomm = _task.Sendcomm.WriteDT(EquipmentAddress, DataNo, dmy, (short)InstrumentMessage._dataClear);
                 Ecst returnComm = _task.ComErrMk(usingDevMkNo, Recvcomm);
@@ -1018,7 +1015,7 @@ namespace DORBETEC
             System.Diagnostics.Process.Start("devmgmt.msc");
         }
 
-        #region #1265 １． checkbox「使用ポートをすべて表示」
+        #region checkbox「使用ポートをすべて表示」
         private void ckbAllPort_CheckedChanged(object sender, EventArgs e)
         {
             if (FormLoadingFlg == false)
@@ -1084,13 +1081,13 @@ namespace DORBETEC
             {
                 if (CbbQMC1Type.SelectedIndex == 0)
                 {
-                    _task.SystemXML.Paramater.QMC1Type = "QMC1-Cx";//#1265
+                    _task.SystemXML.Paramater.QMC1Type = "QMC1-Cx";
                     _task.QMC1MTTypeFlag = false;
                     btnOnlineOffline.Visible = true;
                 }
                 else
                 {
-                    _task.SystemXML.Paramater.QMC1Type = "QMC1-MT";//#1265
+                    _task.SystemXML.Paramater.QMC1Type = "QMC1-MT";
                     _task.QMC1MTTypeFlag = true;
                     btnOnlineOffline.Visible = true;
                 }
