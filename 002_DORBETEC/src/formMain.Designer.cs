@@ -315,7 +315,7 @@ namespace DORBETEC
             this.treeView1.Leave += new System.EventHandler(this.treeView1_Leave);
             // 
             // dataGridView1: the columns and rows are built at run time. No "new row" line: the
-            // page refresh tests RowCount (Program.2.cs).
+            // page refresh tests RowCount (formMain.GridUpdate.cs).
             // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
