@@ -8,7 +8,7 @@
 import argparse, csv, os, select, sys, termios, time, tty
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-DEFAULT_DAT = os.path.join(HERE, '..', '..', '002_DORBETEC', 'data', 'DadrQMC.dat')
+DEFAULT_DAT = os.path.join(HERE, '..', '..', 'DORBETEC', 'data', 'DadrQMC.dat')
 
 CMD_RESET, CMD_CLEAR = 0x4646, 0x3695     # register 0000 commands (the PRS itself = boot mode)
 

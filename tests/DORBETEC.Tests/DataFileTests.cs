@@ -6,7 +6,7 @@ using Xunit;
 namespace DORBETEC.Tests
 {
     /// <summary>
-    /// The shipped data files (002_DORBETEC/data, copied beside the exe and into this test's
+    /// The shipped data files (DORBETEC/data, copied beside the exe and into this test's
     /// output) as the program's own TaskMgr.CreateDictionary reads them.
     /// </summary>
     public class DataFileTests
