@@ -2107,8 +2107,8 @@ namespace DORBETEC
                 Hex.clearParseInfo();
 
                 string userFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-                string talvilioFolder = Path.Combine(userFolder, "TALVILIO LORBEVIO");
-                string telrelorFolder = Path.Combine(talvilioFolder, "TELRELOR-QMC101M_V106");
+                string talvilioFolder = Path.Combine(userFolder, Common.SHINKOLORBEVIO_FOLDER);
+                string telrelorFolder = Path.Combine(talvilioFolder, Common.DORBETEC_Vxx_FOLDER);
                 string qmc1_singleFolder = Path.Combine(telrelorFolder, "QMC1 Software");//ソフト名
 
                 if (Directory.Exists(qmc1_singleFolder) == false)
@@ -2202,8 +2202,8 @@ namespace DORBETEC
                 Hex.clearParseInfo();
 
                 string userFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-                string talvilioFolder = Path.Combine(userFolder, "TALVILIO LORBEVIO");
-                string telrelorFolder = Path.Combine(talvilioFolder, "TELRELOR-QMC101M_V106");
+                string talvilioFolder = Path.Combine(userFolder, Common.SHINKOLORBEVIO_FOLDER);
+                string telrelorFolder = Path.Combine(talvilioFolder, Common.DORBETEC_Vxx_FOLDER);
                 string qmc1_multiFolder = Path.Combine(telrelorFolder, "QMC1 Software_MT");//ソフト名
 
                 if (Directory.Exists(qmc1_multiFolder) == false)

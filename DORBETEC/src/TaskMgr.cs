@@ -1171,8 +1171,8 @@ namespace DORBETEC
             //1PC1アカウント想定→WIN7以降不具合
             string str = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             string path1 = System.IO.Path.Combine(str, "SAMPLE INSTRUMENTS");
-            DatPath = System.IO.Path.Combine(path1, "TELRELOR-QMC101M_V106");
-            DatFilePath = System.IO.Path.Combine(DatPath, "DadrQMC.dat");
+            DatPath = System.IO.Path.Combine(path1, Common.DORBETEC_Vxx_FOLDER);
+            DatFilePath = System.IO.Path.Combine(DatPath, Common.DataFile);
             if (!System.IO.File.Exists(DatFilePath))
             {
                 DataFileReset();
@@ -1184,8 +1184,8 @@ namespace DORBETEC
             //1PC1アカウント想定→WIN7以降不具合
             string str = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             string path1 = System.IO.Path.Combine(str, "SAMPLE INSTRUMENTS");
-            VersionDatPath = System.IO.Path.Combine(path1, "TELRELOR-QMC101M_V106");
-            VersionDatFilePath = System.IO.Path.Combine(VersionDatPath, "VersionInforQMC1.dat");
+            VersionDatPath = System.IO.Path.Combine(path1, Common.DORBETEC_Vxx_FOLDER);
+            VersionDatFilePath = System.IO.Path.Combine(VersionDatPath, Common.VersionFile);
             if (!System.IO.File.Exists(VersionDatFilePath))
             {
                 VersionDataFileReset();
@@ -1197,8 +1197,8 @@ namespace DORBETEC
             //1PC1アカウント想定→WIN7以降不具合
             string str = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             string path1 = System.IO.Path.Combine(str, "SAMPLE INSTRUMENTS");
-            VersionDatPath_MT = System.IO.Path.Combine(path1, "TELRELOR-QMC101M_V106");
-            VersionDatFilePath_MT = System.IO.Path.Combine(VersionDatPath_MT, "VersionInforQMC1_MT.dat");
+            VersionDatPath_MT = System.IO.Path.Combine(path1, Common.DORBETEC_Vxx_FOLDER);
+            VersionDatFilePath_MT = System.IO.Path.Combine(VersionDatPath_MT, Common.VersionFile_MT);
             if (!System.IO.File.Exists(VersionDatFilePath_MT))
             {
                 VersionDataFileReset_MT();
@@ -1218,7 +1218,7 @@ namespace DORBETEC
                 {
                     System.IO.Directory.CreateDirectory(szPath);
                 }
-                string copySrc = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "DadrQMC.dat");
+                string copySrc = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, Common.DataFile);
                 System.IO.File.Copy(copySrc, DatFilePath, true);
             }
             catch (Exception exp)
@@ -1236,7 +1236,7 @@ namespace DORBETEC
                 {
                     System.IO.Directory.CreateDirectory(szPath);
                 }
-                string copySrc = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "VersionInforQMC1.dat");
+                string copySrc = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, Common.VersionFile);
                 System.IO.File.Copy(copySrc, VersionDatFilePath, true);
             }
             catch (Exception exp)
@@ -1254,7 +1254,7 @@ namespace DORBETEC
                 {
                     System.IO.Directory.CreateDirectory(szPath);
                 }
-                string copySrc = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "VersionInforQMC1_MT.dat");
+                string copySrc = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, Common.VersionFile_MT);
                 System.IO.File.Copy(copySrc, VersionDatFilePath_MT, true);
             }
             catch (Exception exp)

@@ -672,13 +672,13 @@ namespace DORBETEC
             //MY DOCUMENT + データファイル保存場所
             string FolderVendor = Path.Combine(userPath, "EXAMPLE DEVICES");
             //MY DOCUMENT + データファイル保存場所 + (TELRELOR-QMC101M)
-            DORBETECFolderPath = Path.Combine(FolderVendor, "TELRELOR-QMC101M_V106");
+            DORBETECFolderPath = Path.Combine(FolderVendor, Common.DORBETEC_Vxx_FOLDER);
             //TELRELOR-QMC101Mファイル内 ロギングフォルダ保存場所
-            string loggingPath = Path.Combine(DORBETECFolderPath, "Logging");
+            string loggingPath = Path.Combine(DORBETECFolderPath, Common.LOGGING_FOLDER);
             //TELRELOR-QMC101Mファイル内 設定ファイルフォルダ保存場所
-            string setDataPath = Path.Combine(DORBETECFolderPath, "Setdata");
+            string setDataPath = Path.Combine(DORBETECFolderPath, Common.SETDATA_FOLDER);
             //TELRELOR-QMC101Mファイル内　SIFファイルフォルダ保存場所
-            string sifDataPath = Path.Combine(DORBETECFolderPath, "SIFdata");
+            string sifDataPath = Path.Combine(DORBETECFolderPath, Common.SIFDATA_FOLDER);
 
             //フォルダが存在しない場合は自動生成
             var dirs = new List<string>
@@ -715,7 +715,7 @@ namespace DORBETEC
             //COMPUTER DATA + データファイル保存場所
             string FolderVendorComputer = Path.Combine(computerPath, "EXAMPLE DEVICES");
             //COMPUTER DATA + データファイル保存場所 + (TELRELOR-QMC101M)
-            AppDataPath = Path.Combine(FolderVendorComputer, "TELRELOR-QMC101M_V106");
+            AppDataPath = Path.Combine(FolderVendorComputer, Common.DORBETEC_Vxx_FOLDER);
 
             //フォルダが存在しない場合は自動生成
             if (!Directory.Exists(AppDataPath))
