@@ -924,8 +924,8 @@ namespace DORBETEC
 
             // When QTC1CH4Flg is false the 2-channel entry (index 1) is selected; otherwise the
             // 4-channel entry (index 0). Setting SelectedIndex also raises
-            // ModelSelectCmb_SelectedIndexChanged, which can clamp keys 60, 86 and 95 for the
-            // 2-channel model.
+            // ModelSelectCmb_SelectedIndexChanged, which clamps keys 60, 86 and 95 for the
+            // 2-channel model only when the user changes the model, not while the form loads.
             if (!_task.QTC1CH4Flg[_nDevice])
             {
 
