@@ -184,13 +184,12 @@ namespace DORBETEC
             if (OnComplete != null)
             {
                 System.EventArgs args = new System.EventArgs();
-                OnComplete(this, args);
 
                 if (SIFReadFlg == false)//20250312
                 {
-                    // Both the derivations below and the version text are computed after
-                    // OnComplete handlers have already run, so handlers see the values from the
-                    // previous read. Set SIFReadFlg to true to skip this whole block.
+                    // The derivations below and the version text are computed before the
+                    // OnComplete handlers run, so handlers see the values of this read. Set
+                    // SIFReadFlg to true to skip this whole block.
                     _task.RD_QMCVER_number_text = API.Right(("0000" + API.ConvShortToHex(_task.DataRD[Common.GetDicKey(172, 0, 1)])), 4);
 
                     // ★ハード番号確認==================================
@@ -344,6 +343,7 @@ namespace DORBETEC
                         //────────────────────────────────────────────
                     }
                 }
+                OnComplete(this, args);
             }
 
         }

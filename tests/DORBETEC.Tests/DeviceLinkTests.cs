@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -42,6 +43,21 @@ namespace DORBETEC.Tests
             Assert.Equal(0x123, _task.DataRD[Common.GetDicKey(9, 1, 2)]);
             string address = (Convert.ToInt32(_task.Com_Kmk[9], 16) + 5).ToString("X4");
             Assert.Contains("W " + address + " = 0123", File.ReadAllText(_log));
+        }
+
+        [Fact]
+        public void AReadsCompletionHandlersSeeTheValuesDerivedFromIt()
+        {
+            // The hub's version (item 172) is turned into its text when the read completes.
+            _task.RD_QMCVER_number_text = "";
+            string seen = null;
+            ThreadRead read = new ThreadRead(_task);
+            read.SetParameter(1, new List<ComRWInf> { new ComRWInf { nCom = 172, hundredsDigit = 1, DataNo = 1, TimeOut = 500 } });
+            read.OnComplete += (s, e) => seen = _task.RD_QMCVER_number_text;
+            read.ReadStart();
+            ProgramEnvironment.PumpUntil(() => seen != null);
+            Assert.Equal(API.Right("0000" + API.ConvShortToHex(_task.DataRD[Common.GetDicKey(172, 0, 1)]), 4), seen);
+            Assert.NotEqual("0000", seen);
         }
 
         [Fact]
