@@ -1161,7 +1161,7 @@ namespace DORBETEC
 											// program numbers. If it matches neither, the cell
 											// keeps whatever value it had, so it is not blanked. A
 											// missing dictionary key throws, and the catch below
-											// ends the rebuild with the grid only partly filled.
+											// shows the error; the grid stays partly filled.
 											if (_task.DataRD[Common.GetDicKey(ComNo, 0, 1)] == _task.QMCPRSNo_USB)
 												this.dataGridView1[1, rows].Value = this._task.QMCPRSNo;
 											else if (_task.DataRD[Common.GetDicKey(ComNo, 0, 1)] == _task.QMCPRSNo_MT_USB)
@@ -1417,9 +1417,9 @@ namespace DORBETEC
 					CbbDev[i].SelectedIndexChanged += new EventHandler(this.CbbDev_SelectedIndexChanged);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-
+				MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
 			}
 		}
 
