@@ -864,8 +864,8 @@ namespace DORBETEC
                             }
 
                             // Waits until this device's bit in the reload word clears.
-                            // Bit[nDevice] needs nDevice in 0..15. If reads keep failing, the last
-                            // stored value is kept and the loop repeats.
+                            // Bit[nDevice] needs nDevice in 0..15. A read without an answer ends
+                            // the wait.
                             while (_task.QMC_reloadflag.BitONCheck(Bit[nDevice]))
                             {
                                 Application.DoEvents();
@@ -886,6 +886,10 @@ namespace DORBETEC
                                     string sParaKey = Common.GetDicKey(221, 0, 1);
                                     _task.DataRD[sParaKey] = tempValue;
                                     _task.QMC_reloadflag.IntData = _task.DataRD[sParaKey];
+                                }
+                                else if (blrt == Ecst._NonRespon)
+                                {
+                                    break;
                                 }
                             }//while (_task.QMC_reloadflag.BitONCheck(Bit[nDevice]))
 

@@ -806,8 +806,8 @@ namespace DORBETEC
                             QMC_reloadflag.IntData = DataRD[txsdos];
                         }
                         // Each device owns one bit of the reload word (device 0 is 0x0001, device
-                        // 15 is 0x8000). Polling continues until this device's bit clears, with no
-                        // limit on retries.
+                        // 15 is 0x8000). Polling continues until this device's bit clears, or
+                        // until the unit stops answering.
                         while (QMC_reloadflag.BitONCheck(Bit[nDeviceNo]))
                         {
                             Application.DoEvents();
@@ -828,6 +828,10 @@ namespace DORBETEC
                                 DataRD[txsdos] = wNo;
 
                                 QMC_reloadflag.IntData = DataRD[txsdos];
+                            }
+                            else if (retResult == Ecst._NonRespon)
+                            {
+                                break;
                             }
                         }
 
@@ -942,6 +946,10 @@ namespace DORBETEC
                                 DataRD[txsdos] = wNo;
 
                                 QMC_reloadflag.IntData = DataRD[txsdos];
+                            }
+                            else if (retResult == Ecst._NonRespon)
+                            {
+                                break;
                             }
                         }
 
