@@ -1018,7 +1018,7 @@ namespace DORBETEC
             }
             catch (Exception)
             {
-
+                OutputMsgBox(Err.Error);
             }
         }
 
@@ -2283,7 +2283,8 @@ namespace DORBETEC
         /// <summary>
         /// Converts the whole file to uppercase hex, two characters per byte, which is the form
         /// UpdateDataWrite cuts into chunks. An empty file counts as a read error. Only IOException
-        /// is caught here, and the finally block always clears ReadNow.
+        /// and UnauthorizedAccessException are caught here, and the finally block always clears
+        /// ReadNow.
         /// </summary>
         private void Analys()
         {
@@ -2321,7 +2322,7 @@ namespace DORBETEC
                     AddMessage(ErrComment[(int)Err.Hex_File_Read_err]);
                 }
             }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             { 
                 Console.WriteLine(ex.Message + "\n Cannot open file.");
                 BinDataStr = "";
