@@ -56,8 +56,7 @@ namespace DORBETEC.Tests
             read.OnComplete += (s, e) => seen = _task.RD_QMCVER_number_text;
             read.ReadStart();
             ProgramEnvironment.PumpUntil(() => seen != null);
-            Assert.Equal(API.Right("0000" + API.ConvShortToHex(_task.DataRD[Common.GetDicKey(172, 0, 1)]), 4), seen);
-            Assert.NotEqual("0000", seen);
+            Assert.Equal("0008", seen);     // the stand-in hub's version word
         }
 
         [Fact]
